@@ -46,6 +46,7 @@ namespace BatMinecraftEdit {
         public string javadirectory64Bit = @"C:\Program Files (x86)\Java\jre6\bin\java.exe";
         public string javadirecory32Bit = @"C:\Program Files\Java\jre6\bin\java.exe";
         public string DataLocation = @"C:\Program Files (x86)\Minecraft Batch Editor";
+        public const string leerString = "";
         public Form1() {
             InitializeComponent();
         }

@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace BatMinecraftEdit
+{
+    static class Program
+    {
+        /// <summary>
+        /// Der Haupteinstiegspunkt für die Anwendung.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Form1 form = new Form1();
+            // Form1_Load writes Settings.xml into this folder on the first start.
+            Directory.CreateDirectory(form.DataLocation);
+            Application.Run(form);
+        }
+    }
+}

@@ -1,0 +1,315 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using NUnit.Framework;
+
+namespace BatMinecraftEdit.Tests
+{
+    /// <summary>
+    /// Drives the real Form1 as a user would: fields are found by name, buttons and menu items
+    /// clicked, and every dialog the program opens is answered from a WinForms timer.
+    /// </summary>
+    [TestFixture]
+    public class Form1Tests
+    {
+        string dir, data, jar;
+        Form1 form;
+        List<string> captions;
+        Queue<object> answers;
+
+        [SetUp]
+        public void SetUp()
+        {
+            dir = Path.Combine(Path.GetTempPath(), "mcbe-" + Guid.NewGuid().ToString("N"));
+            data = Path.Combine(dir, "data");
+            Directory.CreateDirectory(data);
+            jar = Path.Combine(dir, "server.jar");
+            File.WriteAllText(jar, "");
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        Form1 Open()
+        {
+            form = new Form1();
+            form.DataLocation = data;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        T Find<T>(string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        ToolStripMenuItem Menu(string name)
+        {
+            return Menu(Find<MenuStrip>("menuStrip1").Items, name);
+        }
+
+        static ToolStripMenuItem Menu(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>().ToList())
+            {
+                ToolStripMenuItem found = item.Name == name ? item : Menu(item.DropDownItems, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers each dialog: a file dialog gets the next queued
+        /// path (or is cancelled), a message box the next queued DialogResult (or OK). Returns the
+        /// captions of the message boxes in the order they came.
+        /// </summary>
+        List<string> Run(Action action, params object[] replies)
+        {
+            captions = new List<string>();
+            answers = new Queue<object>(replies);
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += Answer;
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return captions;
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !f.IsDisposed);
+            if (box == null)
+                return;
+            object reply = answers.Count > 0 ? answers.Dequeue() : null;
+            if (box.GetType().Name == "MessageBoxForm")
+            {
+                captions.Add(box.Text);
+                box.DialogResult = reply is DialogResult ? (DialogResult)reply : DialogResult.OK;
+            }
+            else if (reply is string)
+            {
+                // Mono's file dialog: the file name box is the empty ComboBox, then Open/Save,
+                // clicked after this tick so that a box it opens gets answered too.
+                box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)reply;
+                Button ok = box.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+                box.BeginInvoke((Action)ok.PerformClick);
+            }
+            else
+            {
+                box.DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        /// <summary>Chooses the jar with "Durchsuchen..." and names the batch file.</summary>
+        void Choose(string jarPath, string batName)
+        {
+            Run(() => Find<Button>("button1").PerformClick(), jarPath);
+            Find<TextBox>("textBox2").Text = batName;
+        }
+
+        /// <summary>Ticks the CHOICE menu with the given time-out choice.</summary>
+        void ChoiceMenu(string timeout)
+        {
+            Find<RadioButton>("radioButton13").Checked = true;
+            Find<RadioButton>("radioButton15").Checked = true;
+            Find<RadioButton>(timeout).Checked = true;
+        }
+
+        List<string> Save()
+        {
+            return Run(() => Find<Button>("button3").PerformClick());
+        }
+
+        string[] Batch(string name)
+        {
+            return File.ReadAllLines(Path.Combine(dir, name));
+        }
+
+        string Line(string[] lines, string start)
+        {
+            return lines.First(l => l.StartsWith(start));
+        }
+
+        XmlDocument Settings()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(data, "Settings.xml"));
+            return doc;
+        }
+
+        string[] History()
+        {
+            return Settings().SelectNodes("/XmlSettings/JarHistory").Cast<XmlNode>().Select(n => n.InnerText).ToArray();
+        }
+
+        void Restart()
+        {
+            form.Dispose();
+            Open();
+        }
+
+        // Job 1: first start, a second start with an empty history, a start with a history.
+        [Test]
+        public void StartWritesSettingsThenLoadsTheHistory()
+        {
+            Open();
+            XmlDocument doc = Settings();
+            Assert.AreEqual(new[] { "" }, History());
+            Assert.AreEqual("true", doc.SelectSingleNode("/XmlSettings/Bukkit/Saveing").InnerText);
+            Assert.IsNotNull(doc.SelectSingleNode("/XmlSettings/Bukkit/Serverport"));
+
+            Restart();
+            Assert.AreEqual("", Find<TextBox>("textBox1").Text);
+
+            string other = Path.Combine(dir, "other.jar");
+            doc.SelectSingleNode("/XmlSettings/JarHistory").InnerText = jar;
+            XmlElement second = doc.CreateElement("JarHistory");
+            second.InnerText = other;
+            doc.DocumentElement.AppendChild(second);
+            doc.Save(Path.Combine(data, "Settings.xml"));
+            Restart();
+            Assert.AreEqual(jar, Find<TextBox>("textBox1").Text);
+            ToolStripItemCollection items = Menu("zuletztGeladeneJARDateienToolStripMenuItem").DropDownItems;
+            Assert.AreEqual(new[] { other, jar, "(leer)", "", "Liste leeren" }, items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+            Assert.IsFalse(Menu("leerToolStripMenuItem").Visible);
+        }
+
+        // Job 2: the dialog refuses a name that does not end in .jar and takes a .jar.
+        [Test]
+        public void BrowseRefusesOtherFilesAndKeepsTheJar()
+        {
+            Open();
+            string zip = Path.Combine(dir, "server.zip");
+            File.WriteAllText(zip, "");
+            List<string> boxes = Run(() => Find<Button>("button1").PerformClick(), zip, DialogResult.OK, jar);
+            Assert.AreEqual(new[] { "Falsche Dateiendung - Programmerror (3)" }, boxes);
+            Assert.AreEqual(jar, Find<TextBox>("textBox1").Text);
+            Assert.IsTrue(Find<Button>("button5").Enabled);
+        }
+
+        // Job 3: the start field follows the maximum, values above the RAM are lowered.
+        [Test]
+        public void MemoryFollowsAndIsLoweredToTheInstalledRam()
+        {
+            Open();
+            ComboBox max = Find<ComboBox>("comboBox1"), start = Find<ComboBox>("comboBox2");
+            Find<CheckBox>("checkBox1").Checked = true;
+            max.Text = "2048";
+            Assert.AreEqual("2048", start.Text);
+            Assert.IsFalse(start.Enabled);
+
+            CheckBox skip = Find<CheckBox>("checkBox5");
+            skip.Checked = true;
+            max.Text = "99999999";
+            List<string> boxes = Run(() => skip.Checked = false);
+            Assert.AreEqual(new[] { "Nicht genügend RAM" }, boxes);
+            ulong ram = new Microsoft.VisualBasic.Devices.ComputerInfo().TotalPhysicalMemory / 1024 / 1024;
+            Assert.AreEqual(ram.ToString(), max.Text);
+            Assert.AreEqual(ram.ToString(), start.Text);
+        }
+
+        // Job 4: previews follow the colour choice.
+        [Test]
+        public void ColourPreviewsFollowTheChoice()
+        {
+            Open();
+            Find<RadioButton>("radioButton5").Checked = true;
+            Assert.IsTrue(Find<ComboBox>("comboBox3").Enabled);
+            Assert.AreEqual(System.Drawing.Color.White, Find<PictureBox>("pictureBox1").BackColor);
+            Find<ComboBox>("comboBox3").SelectedIndex = 12;
+            Assert.AreEqual(System.Drawing.Color.Red, Find<PictureBox>("pictureBox1").BackColor);
+            Find<RadioButton>("radioButton4").Checked = true;
+            Assert.AreEqual(System.Drawing.Color.Black, Find<PictureBox>("pictureBox1").BackColor);
+        }
+
+        // Job 6: the batch beside the jar, the jar in the history, the success box.
+        [Test]
+        public void SaveWritesTheBatchAndTheHistory()
+        {
+            Open();
+            Choose(jar, "start");
+            ChoiceMenu("radioButton9");
+            Find<CheckBox>("checkBox2").Checked = true;
+            Find<CheckBox>("checkBox3").Checked = true;
+            Assert.AreEqual(new[] { "Datei wurde gespeichert" }, Save());
+
+            string[] lines = Batch("start.bat");
+            StringAssert.Contains(" -Xms1024M -Xmx1024M -jar server.jar ", Line(lines, "\"%ProgramFiles"));
+            CollectionAssert.Contains(lines, "COLOR 0F");
+            CollectionAssert.Contains(lines, "TITLE Minecraft-Runstart, Minecraft-Batch-Editor, (C) DRARENIX 2012");
+            StringAssert.StartsWith("CHOICE /N /C:ROAE /M", Line(lines, "CHOICE /N /C:R"));
+            CollectionAssert.IsSubsetOf(new[] { "IF ERRORLEVEL 4 GOTO :end", "IF ERRORLEVEL 3 GOTO :endabrupt", "IF ERRORLEVEL 2 GOTO :Admin", "IF ERRORLEVEL 1 GOTO :Restart", ":admin", ":Restart" }, lines);
+            Assert.AreEqual(new[] { jar }, History());
+            Assert.IsTrue(Menu("erstellteDateiLöschenToolStripMenuItem").Enabled);
+        }
+
+        // Job 6, error paths: a missing folder (2), a path not ending in .jar (3), a missing field (4).
+        [Test]
+        public void SaveRefusesMissingFolderWrongEndingAndEmptyFields()
+        {
+            Open();
+            TextBox path = Find<TextBox>("textBox1");
+            Find<TextBox>("textBox2").Text = "start";
+            path.Text = Path.Combine(dir, "missing", "server.jar");
+            Assert.AreEqual(new[] { "Fehler bei dem Finden der Datei - Programmerror (2)" }, Save());
+
+            path.Text = Path.Combine(dir, "server.zip");
+            File.WriteAllText(path.Text, "");
+            Assert.AreEqual(new[] { "Falsche Dateiendung - Programmerror (3)" }, Save());
+
+            path.Text = jar;
+            Find<ComboBox>("comboBox1").Text = "";
+            Assert.AreEqual(new[] { "Falsche Argumentation - Programmerror (4)" }, Save());
+            Assert.IsFalse(File.Exists(Path.Combine(dir, "start.bat")));
+        }
+
+        // Job 9: the last saved batch is deleted.
+        [Test]
+        public void DeleteRemovesTheSavedBatch()
+        {
+            Open();
+            Choose(jar, "start");
+            Find<RadioButton>("radioButton13").Checked = true;
+            Save();
+            Assert.IsTrue(File.Exists(Path.Combine(dir, "start.bat")));
+            Menu("erstellteDateiLöschenToolStripMenuItem").PerformClick();
+            Assert.IsFalse(File.Exists(Path.Combine(dir, "start.bat")));
+        }
+
+        // Job 11: one help window at a time.
+        [Test]
+        public void HelpOpensOneWindow()
+        {
+            Open();
+            Menu("hilfeToolStripMenuItem").PerformClick();
+            Menu("hilfeToolStripMenuItem").PerformClick();
+            Assert.AreEqual(1, Application.OpenForms.OfType<Helpform>().Count());
+        }
+
+        // Job 12: the about box, the channel link (no browser here) and quitting.
+        [Test]
+        public void AboutLinkAndQuit()
+        {
+            Open();
+            Assert.AreEqual(new[] { "Über dieses Produkt" }, Run(() => Menu("aboutToolStripMenuItem").PerformClick()));
+            LinkLabel link = Find<LinkLabel>("linkLabel1");
+            List<string> boxes = Run(() => typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
+            Assert.AreEqual(new[] { "Prozess konnte nicht gestartet werden - Programmerror (11)" }, boxes);
+            Menu("programmBeendenToolStripMenuItem").PerformClick();
+            Application.DoEvents();
+            Assert.IsFalse(form.Visible);
+        }
+    }
+}
