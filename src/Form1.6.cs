@@ -57,6 +57,12 @@ namespace BatMinecraftEdit
             }
         }
 
+        private void checkedListBox1_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // Each extra keeps its check state under its list index, e.g. 4 for the backup item.
+            GetCheckStateExtra[e.Index] = (int)e.NewValue;
+        }
+
         private void radioButton10_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton10.Checked == true)
@@ -67,6 +73,14 @@ namespace BatMinecraftEdit
             {
                 domainUpDown1.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// The chosen seconds become the own time-out that CheckCheckBoxes writes for radioButton10.
+        /// </summary>
+        private void domainUpDown1_SelectedItemChanged(object sender, EventArgs e)
+        {
+            time = Convert.ToInt32(domainUpDown1.Text);
         }
 
         private void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
@@ -465,6 +479,15 @@ namespace BatMinecraftEdit
             // nothing here catches that.
             write_doc.Save(Path.Combine(DataLocation, "Settings.xml"));
             #endregion
+        }
+
+        private void bukkitEinstellungenSpeichernToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            // The tick is kept in Settings.xml, where Form1_Load reads it at the next start.
+            XmlDocument document = new XmlDocument();
+            document.Load(Path.Combine(DataLocation, "Settings.xml"));
+            document.SelectSingleNode("/XmlSettings/Bukkit/Saveing").InnerText = bukkitEinstellungenSpeichernToolStripMenuItem.Checked ? "true" : "false";
+            document.Save(Path.Combine(DataLocation, "Settings.xml"));
         }
 
         private void compileToolStripMenuItem_Click(object sender, EventArgs e)

@@ -103,6 +103,7 @@ namespace BatMinecraftEdit
             this.checkBox6 = new System.Windows.Forms.CheckBox();
             this.checkBox7 = new System.Windows.Forms.CheckBox();
             this.checkBox8 = new System.Windows.Forms.CheckBox();
+            this.checkedListBox1 = new System.Windows.Forms.CheckedListBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.panel5 = new System.Windows.Forms.Panel();
             this.radioButton14 = new System.Windows.Forms.RadioButton();
@@ -254,6 +255,7 @@ namespace BatMinecraftEdit
             this.bukkitEinstellungenSpeichernToolStripMenuItem.Name = "bukkitEinstellungenSpeichernToolStripMenuItem";
             this.bukkitEinstellungenSpeichernToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
             this.bukkitEinstellungenSpeichernToolStripMenuItem.Text = "Bukkit-Einstellungen speichern";
+            this.bukkitEinstellungenSpeichernToolStripMenuItem.CheckedChanged += new System.EventHandler(this.bukkitEinstellungenSpeichernToolStripMenuItem_CheckedChanged);
             // 
             // programmBeendenToolStripMenuItem
             // 
@@ -858,6 +860,7 @@ namespace BatMinecraftEdit
             this.groupBox4.Controls.Add(this.checkBox6);
             this.groupBox4.Controls.Add(this.checkBox7);
             this.groupBox4.Controls.Add(this.checkBox8);
+            this.groupBox4.Controls.Add(this.checkedListBox1);
             this.groupBox4.Location = new System.Drawing.Point(456, 27);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(420, 200);
@@ -923,6 +926,22 @@ namespace BatMinecraftEdit
             this.checkBox8.Size = new System.Drawing.Size(60, 17);
             this.checkBox8.TabIndex = 53;
             this.checkBox8.Text = "Plugins";
+            // 
+            // checkedListBox1
+            // 
+            this.checkedListBox1.CheckOnClick = true;
+            this.checkedListBox1.FormattingEnabled = true;
+            this.checkedListBox1.Items.AddRange(new object[] {
+            "Bildschirm vor dem Hauptmenü leeren",
+            "Bildschirm vor jedem Menüpunkt leeren",
+            "Ausgaben ohne Uhrzeit",
+            "Logdatei schreiben",
+            "Backup-Menüpunkt"});
+            this.checkedListBox1.Location = new System.Drawing.Point(10, 90);
+            this.checkedListBox1.Name = "checkedListBox1";
+            this.checkedListBox1.Size = new System.Drawing.Size(400, 94);
+            this.checkedListBox1.TabIndex = 54;
+            this.checkedListBox1.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBox1_ItemCheck);
             // 
             // groupBox7
             // 
@@ -1041,6 +1060,7 @@ namespace BatMinecraftEdit
             this.domainUpDown1.Name = "domainUpDown1";
             this.domainUpDown1.Size = new System.Drawing.Size(60, 20);
             this.domainUpDown1.TabIndex = 65;
+            this.domainUpDown1.SelectedItemChanged += new System.EventHandler(this.domainUpDown1_SelectedItemChanged);
             // 
             // label15
             // 
@@ -1256,6 +1276,7 @@ namespace BatMinecraftEdit
         private System.Windows.Forms.CheckBox checkBox6;
         private System.Windows.Forms.CheckBox checkBox7;
         private System.Windows.Forms.CheckBox checkBox8;
+        private System.Windows.Forms.CheckedListBox checkedListBox1;
         private System.Windows.Forms.GroupBox groupBox7;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.RadioButton radioButton14;

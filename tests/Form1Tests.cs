@@ -254,6 +254,44 @@ namespace BatMinecraftEdit.Tests
             Assert.IsTrue(Menu("erstellteDateiLöschenToolStripMenuItem").Enabled);
         }
 
+        // Extras list: the backup item and the log file reach the batch.
+        [Test]
+        public void ExtrasWriteBackupAndLog()
+        {
+            Open();
+            Choose(jar, "start");
+            ChoiceMenu("radioButton9");
+            Find<CheckedListBox>("checkedListBox1").SetItemChecked(4, true);
+            Find<CheckedListBox>("checkedListBox1").SetItemChecked(3, true);
+            Save();
+            string[] lines = Batch("start.bat");
+            StringAssert.StartsWith("CHOICE /N /C:MAE /M", Line(lines, "CHOICE"));
+            CollectionAssert.IsSubsetOf(new[] { "IF ERRORLEVEL 1 GOTO :Backup", ":Backup", "ECHO [INFO] [%time:~0,8%] [%Date%] Logging gestartet.>>%BINDIR%log[MCBE].txt" }, lines);
+        }
+
+        // Own time-out: the chosen seconds reach the CHOICE line.
+        [Test]
+        public void OwnTimeoutIsWritten()
+        {
+            Open();
+            Choose(jar, "start");
+            ChoiceMenu("radioButton10");
+            Find<DomainUpDown>("domainUpDown1").SelectedIndex = 3;
+            Save();
+            StringAssert.StartsWith("CHOICE /N /T 30 /C:AE /D A", Line(Batch("start.bat"), "CHOICE"));
+        }
+
+        // Job 10: the Bukkit tick is remembered at the next start.
+        [Test]
+        public void BukkitTickIsRemembered()
+        {
+            Open();
+            Menu("bukkitEinstellungenSpeichernToolStripMenuItem").PerformClick();
+            Assert.IsFalse(Menu("bukkitEinstellungenSpeichernToolStripMenuItem").Checked);
+            Restart();
+            Assert.IsFalse(Menu("bukkitEinstellungenSpeichernToolStripMenuItem").Checked);
+        }
+
         // Job 6, error paths: a missing folder (2), a path not ending in .jar (3), a missing field (4).
         [Test]
         public void SaveRefusesMissingFolderWrongEndingAndEmptyFields()
