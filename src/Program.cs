@@ -15,6 +15,9 @@ namespace BatMinecraftEdit
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Form1 form = new Form1();
+            // Off Windows the path becomes folders under the current folder, given as a full path
+            // so that XmlDocument.Load does not read "C:" as a drive. On Windows nothing changes.
+            form.DataLocation = Path.GetFullPath(form.DataLocation.Replace('\\', Path.DirectorySeparatorChar));
             // Form1_Load writes Settings.xml into this folder on the first start.
             Directory.CreateDirectory(form.DataLocation);
             Application.Run(form);
