@@ -70,7 +70,7 @@ namespace BatMinecraftEdit
                     DialogResult result = MessageBox.Show(text, caption, buttons, icon);
                     if (result == DialogResult.Yes)
                     {
-                        string newtext = KorrigierePfad(textBox2.Text);
+                        string newtext = KorrigiereDatei(textBox2.Text);
                         textBox2.Text = newtext;
                     }
                     else
@@ -88,7 +88,7 @@ namespace BatMinecraftEdit
                     DialogResult result = MessageBox.Show(text, caption, buttons, icon);
                     if (result == DialogResult.Yes)
                     {
-                        string newtext = KorrigiereDatei(textBox1.Text);
+                        string newtext = KorrigierePfad(textBox1.Text);
                         textBox1.Text = newtext;
                     }
                     else
@@ -178,24 +178,26 @@ namespace BatMinecraftEdit
 
                     if (result == DialogResult.No)
                     {
-                        // A number is put in front of ".bat" until the name is free. For example,
-                        // "start.bat" with index 1 first loses its last 4 characters, then becomes
-                        // "start1.bat". Each taken name raises index and tries again.
+                        // A number is put in front of ".bat" until the name is free, starting at
+                        // 1 on each save. For example, "start.bat" with index 1 first loses its
+                        // last 4 characters, then becomes "start1.bat". Each taken name raises
+                        // index, and the next try replaces the previous number with it.
+                        index = 1;
                         while (File.Exists(Path.Combine(filePathDest, textBox2.Text)))
                         {
                             if (index == 1)
                             {
                                 textBox2.Text = textBox2.Text.Remove(textBox2.Text.Length - 4);
                             }
-                            else if (index >= 9)
+                            else if (index <= 10)
                             {
                                 textBox2.Text = textBox2.Text.Remove(textBox2.Text.Length - 5);
                             }
-                            else if (index <= 9)
+                            else if (index <= 100)
                             {
                                 textBox2.Text = textBox2.Text.Remove(textBox2.Text.Length - 6);
                             }
-                            else if (index <= 99)
+                            else
                             {
                                 textBox2.Text = textBox2.Text.Remove(textBox2.Text.Length - 7);
                             }

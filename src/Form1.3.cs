@@ -430,24 +430,24 @@ namespace BatMinecraftEdit
 						break;
 					}
 
+					// A history entry already in the menu is not added again; one not yet in the
+					// menu (saved in this session) is inserted at the top.
+					var inMenu = false;
 					for (var i = 0; i < this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Count - 3; i++)
 					{
-
-						// A new item is only inserted when an existing entry's text equals the
-						// history text, so a history entry not yet in the menu is never added
-						// here.
-						if (!this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[i].Text.Equals(temp.InnerText))
+						if (this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[i].Text.Equals(temp.InnerText))
 						{
+							inMenu = true;
 						}
-						else
-						{
-							leerToolStripMenuItem.Visible = false;
-							var newHistoryItem = new ToolStripMenuItem();
-							newHistoryItem.Click += newHistoryItem_Click;
-							newHistoryItem.MouseDown += newHistoryItem_MouseDown;
-							newHistoryItem.Text = temp.InnerText;
-							this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Insert(0, newHistoryItem);
-						}
+					}
+					if (!inMenu)
+					{
+						leerToolStripMenuItem.Visible = false;
+						var newHistoryItem = new ToolStripMenuItem();
+						newHistoryItem.Click += newHistoryItem_Click;
+						newHistoryItem.MouseDown += newHistoryItem_MouseDown;
+						newHistoryItem.Text = temp.InnerText;
+						this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Insert(0, newHistoryItem);
 					}
 
 					// Count == 3 means only the fixed items remain. Item 0 is then a fixed item,

@@ -27,8 +27,10 @@ namespace BatMinecraftEdit
         {
             // CHOICE sets ERRORLEVEL to the 1-based position of the pressed key in the /C list.
             // The key letters are appended after this prefix in the same order as the counter
-            // below hands out positions, so the two must stay in step.
+            // below hands out positions, so the two must stay in step. The keys of an earlier
+            // save are cleared, so only the options ticked now are written.
             ChoiceString[0] = "/C:";
+            Array.Clear(ChoiceString, 1, 9);
             #region Löschkommando
             if (GetCheckStateExtra[0] == 1)
             {

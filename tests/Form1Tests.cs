@@ -153,6 +153,28 @@ namespace BatMinecraftEdit.Tests
             return Settings().SelectNodes("/XmlSettings/JarHistory").Cast<XmlNode>().Select(n => n.InnerText).ToArray();
         }
 
+        void SetHistory(params string[] jars)
+        {
+            XmlDocument doc = Settings();
+            doc.SelectSingleNode("/XmlSettings/JarHistory").InnerText = jars[0];
+            foreach (string path in jars.Skip(1))
+            {
+                XmlElement entry = doc.CreateElement("JarHistory");
+                entry.InnerText = path;
+                doc.DocumentElement.AppendChild(entry);
+            }
+            doc.Save(Path.Combine(data, "Settings.xml"));
+        }
+
+        string[] RecentJars()
+        {
+            ToolStripMenuItem menu = Menu("zuletztGeladeneJARDateienToolStripMenuItem");
+            menu.ShowDropDown();
+            Application.DoEvents();
+            menu.HideDropDown();
+            return menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+        }
+
         void Restart()
         {
             form.Dispose();
@@ -173,11 +195,7 @@ namespace BatMinecraftEdit.Tests
             Assert.AreEqual("", Find<TextBox>("textBox1").Text);
 
             string other = Path.Combine(dir, "other.jar");
-            doc.SelectSingleNode("/XmlSettings/JarHistory").InnerText = jar;
-            XmlElement second = doc.CreateElement("JarHistory");
-            second.InnerText = other;
-            doc.DocumentElement.AppendChild(second);
-            doc.Save(Path.Combine(data, "Settings.xml"));
+            SetHistory(jar, other);
             Restart();
             Assert.AreEqual(jar, Find<TextBox>("textBox1").Text);
             ToolStripItemCollection items = Menu("zuletztGeladeneJARDateienToolStripMenuItem").DropDownItems;
@@ -292,6 +310,69 @@ namespace BatMinecraftEdit.Tests
             Assert.IsFalse(Menu("bukkitEinstellungenSpeichernToolStripMenuItem").Checked);
         }
 
+        // Job 8: opening the recent-jar menu lists each entry once and returns at once.
+        [Test, Timeout(20000)]
+        public void RecentJarsListEachEntryOnce()
+        {
+            Open();
+            string other = Path.Combine(dir, "other.jar");
+            File.WriteAllText(other, "");
+            SetHistory(jar);
+            Restart();
+            Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
+            Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
+            Choose(other, "start");
+            Find<RadioButton>("radioButton13").Checked = true;
+            Save();
+            Assert.AreEqual(new[] { other, jar, "(leer)", "", "Liste leeren" }, RecentJars());
+        }
+
+        // A second save in one session writes only the keys ticked for it.
+        [Test]
+        public void SecondSaveWritesOnlyItsOwnKeys()
+        {
+            Open();
+            Choose(jar, "start");
+            ChoiceMenu("radioButton9");
+            Find<CheckBox>("checkBox2").Checked = true;
+            Find<CheckBox>("checkBox3").Checked = true;
+            Save();
+            Find<CheckBox>("checkBox2").Checked = false;
+            Save();
+            string[] lines = Batch("start.bat");
+            StringAssert.StartsWith("CHOICE /N /C:OAE /M", Line(lines, "CHOICE"));
+            CollectionAssert.IsSubsetOf(new[] { "IF ERRORLEVEL 3 GOTO :end", "IF ERRORLEVEL 2 GOTO :endabrupt", "IF ERRORLEVEL 1 GOTO :Admin" }, lines);
+            CollectionAssert.DoesNotContain(lines, ":Restart");
+        }
+
+        // Error (7): "Ja" cleans an invalid batch name and the save goes on.
+        [Test]
+        public void InvalidNameIsCleanedAndSaved()
+        {
+            Open();
+            Choose(jar, "my/start");
+            Find<RadioButton>("radioButton13").Checked = true;
+            List<string> boxes = Run(() => Find<Button>("button3").PerformClick(), DialogResult.Yes);
+            Assert.AreEqual(new[] { "Invalide Zeichen des Dateinamen - Programmerror (7)", "Datei wurde gespeichert" }, boxes);
+            Assert.IsTrue(File.Exists(Path.Combine(dir, "mystart.bat")));
+        }
+
+        // Job 7: "No" to the overwrite question numbers the name, from 1 on each save.
+        [Test]
+        public void SaveAsNumbersTakenNames()
+        {
+            Open();
+            Choose(jar, "start");
+            Find<RadioButton>("radioButton13").Checked = true;
+            foreach (string name in new[] { "start.bat", "start1.bat", "other.bat" })
+                File.WriteAllText(Path.Combine(dir, name), "");
+            List<string> boxes = Run(() => Find<Button>("button5").PerformClick(), Path.Combine(dir, "start.bat"), DialogResult.Yes, DialogResult.OK, DialogResult.No);
+            CollectionAssert.IsSubsetOf(new[] { "Datei bereits vorhanden", "Datei wurde gespeichert" }, boxes);
+            StringAssert.Contains(" -jar \"" + dir + "\\server.jar\" ", Line(Batch("start2.bat"), "\"%ProgramFiles"));
+            Run(() => Find<Button>("button5").PerformClick(), Path.Combine(dir, "other.bat"), DialogResult.Yes, DialogResult.OK, DialogResult.No);
+            Assert.IsTrue(File.Exists(Path.Combine(dir, "other1.bat")));
+        }
+
         // Job 6, error paths: a missing folder (2), a path not ending in .jar (3), a missing field (4).
         [Test]
         public void SaveRefusesMissingFolderWrongEndingAndEmptyFields()
@@ -325,12 +406,14 @@ namespace BatMinecraftEdit.Tests
             Assert.IsFalse(File.Exists(Path.Combine(dir, "start.bat")));
         }
 
-        // Job 11: one help window at a time.
+        // Job 11: F1 in the jar field opens the help on "Jar-Datei"; one help window at a time.
         [Test]
         public void HelpOpensOneWindow()
         {
             Open();
-            Menu("hilfeToolStripMenuItem").PerformClick();
+            typeof(Control).GetMethod("OnHelpRequested", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Find<TextBox>("textBox1"), new object[] { new HelpEventArgs(Control.MousePosition) });
+            Assert.AreEqual("Jar-Datei", Application.OpenForms.OfType<Helpform>().Single().tabControl1.SelectedTab.Text);
             Menu("hilfeToolStripMenuItem").PerformClick();
             Assert.AreEqual(1, Application.OpenForms.OfType<Helpform>().Count());
         }
