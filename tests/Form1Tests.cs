@@ -99,8 +99,8 @@ namespace BatMinecraftEdit.Tests
             }
             else if (reply is string)
             {
-                // Mono's file dialog: the file name box is the empty ComboBox, then Open/Save,
-                // clicked after this tick so that a box it opens gets answered too.
+                // Mono's file dialog: the name goes into its editable ComboBox, then Open/Save is
+                // clicked after this tick, so that a box it opens gets answered too.
                 box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)reply;
                 Button ok = box.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
                 box.BeginInvoke((Action)ok.PerformClick);
@@ -111,17 +111,20 @@ namespace BatMinecraftEdit.Tests
             }
         }
 
-        /// <summary>Chooses the jar with "Durchsuchen..." and names the batch file.</summary>
+        /// <summary>
+        /// Chooses the jar with "Durchsuchen...", names the batch file and picks the automatic Java
+        /// version that every save needs.
+        /// </summary>
         void Choose(string jarPath, string batName)
         {
             Run(() => Find<Button>("button1").PerformClick(), jarPath);
             Find<TextBox>("textBox2").Text = batName;
+            Find<RadioButton>("radioButton13").Checked = true;
         }
 
         /// <summary>Ticks the CHOICE menu with the given time-out choice.</summary>
         void ChoiceMenu(string timeout)
         {
-            Find<RadioButton>("radioButton13").Checked = true;
             Find<RadioButton>("radioButton15").Checked = true;
             Find<RadioButton>(timeout).Checked = true;
         }
@@ -251,6 +254,26 @@ namespace BatMinecraftEdit.Tests
             Assert.AreEqual(System.Drawing.Color.Black, Find<PictureBox>("pictureBox1").BackColor);
         }
 
+        // Leaving the fields: own size below 14 is raised, 32 bit is capped at 1500 MB, the two
+        // colours are kept apart.
+        [Test]
+        public void ValidationRaisesCapsAndSeparates()
+        {
+            Open();
+            Find<ComboBox>("comboBox5").SelectedIndex = 4;
+            Find<TextBox>("textBox3").Text = "5";
+            Find<RadioButton>("radioButton1").Checked = true;
+            Find<ComboBox>("comboBox1").Text = "2048";
+            Find<RadioButton>("radioButton5").Checked = true;
+            Find<RadioButton>("radioButton6").Checked = true;
+            Find<ComboBox>("comboBox3").SelectedIndex = 2;
+            Find<ComboBox>("comboBox4").SelectedIndex = 2;
+            form.ValidateChildren();
+            Assert.AreEqual("14", Find<TextBox>("textBox3").Text);
+            Assert.AreEqual("1500", Find<ComboBox>("comboBox1").Text);
+            Assert.AreNotEqual(Find<ComboBox>("comboBox3").SelectedIndex, Find<ComboBox>("comboBox4").SelectedIndex);
+        }
+
         // Job 6: the batch beside the jar, the jar in the history, the success box.
         [Test]
         public void SaveWritesTheBatchAndTheHistory()
@@ -322,7 +345,6 @@ namespace BatMinecraftEdit.Tests
             Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
             Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
             Choose(other, "start");
-            Find<RadioButton>("radioButton13").Checked = true;
             Save();
             Assert.AreEqual(new[] { other, jar, "(leer)", "", "Liste leeren" }, RecentJars());
         }
@@ -351,7 +373,6 @@ namespace BatMinecraftEdit.Tests
         {
             Open();
             Choose(jar, "my/start");
-            Find<RadioButton>("radioButton13").Checked = true;
             List<string> boxes = Run(() => Find<Button>("button3").PerformClick(), DialogResult.Yes);
             Assert.AreEqual(new[] { "Invalide Zeichen des Dateinamen - Programmerror (7)", "Datei wurde gespeichert" }, boxes);
             Assert.IsTrue(File.Exists(Path.Combine(dir, "mystart.bat")));
@@ -363,7 +384,6 @@ namespace BatMinecraftEdit.Tests
         {
             Open();
             Choose(jar, "start");
-            Find<RadioButton>("radioButton13").Checked = true;
             foreach (string name in new[] { "start.bat", "start1.bat", "other.bat" })
                 File.WriteAllText(Path.Combine(dir, name), "");
             List<string> boxes = Run(() => Find<Button>("button5").PerformClick(), Path.Combine(dir, "start.bat"), DialogResult.Yes, DialogResult.OK, DialogResult.No);
@@ -399,7 +419,6 @@ namespace BatMinecraftEdit.Tests
         {
             Open();
             Choose(jar, "start");
-            Find<RadioButton>("radioButton13").Checked = true;
             Save();
             Assert.IsTrue(File.Exists(Path.Combine(dir, "start.bat")));
             Menu("erstellteDateiLöschenToolStripMenuItem").PerformClick();
