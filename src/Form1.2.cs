@@ -225,8 +225,8 @@ namespace BatMinecraftEdit
             if (!(AbortSave))
             {
                 // The extension is added here, after the overwrite check, so every path built from
-                // here on includes ".bat".
-                if (!(textBox2.Text.EndsWith(".bat")))
+                // here on includes ".bat". An empty name stays empty for the check below.
+                if (!(textBox2.Text.EndsWith(".bat")) && textBox2.Text != "")
                 {
                     textBox2.Text = textBox2.Text + ".bat";
                 }

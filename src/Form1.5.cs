@@ -688,10 +688,9 @@ namespace BatMinecraftEdit
                 }
             }
 
-            // If the element has one child node, its text is cleared instead of removing the
-            // element. The Load code always selects JarHistory elements, and this keeps one in
-            // place.
-            if (temp.LastChild == temp.FirstChild)
+            // The last JarHistory element is only emptied instead of removed. The Load code
+            // always selects JarHistory elements, and this keeps one in place.
+            if (document.SelectNodes("/XmlSettings/JarHistory").Count == 1)
             {
                 temp.InnerText = leerString;
             }
@@ -706,12 +705,12 @@ namespace BatMinecraftEdit
 
         private void verwendenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // This takes the same path the history item holds and also marks it as the last
-            // compiled file, which a plain left click does not do.
+            // This takes the same path the history item holds and also keeps it as the last
+            // jar, as a drop does, which a plain left click does not do.
             textBox1.Text = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text;
             fileNameOfDest = Path.GetFileName(zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text);
             filePathDest = Path.GetDirectoryName(zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text);
-            lastCompiledFileName = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text;
+            lastCompiledJar = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text;
         }
 
         #endregion

@@ -447,14 +447,13 @@ namespace BatMinecraftEdit
         }
 
         /// <summary>
-        /// Runs at most once. With i = 3 it removes the item at index 0, but only when the submenu
-        /// has more than three items. On the next pass i is 2, so the loop stops.
+        /// Removes every history item from the submenu, from the last one up; the three fixed
+        /// items at the end stay.
         /// </summary>
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            for (int i = 3; i < zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Count; i--)
+            for (int i = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Count - 1; i >= 3; i--)
             {
-                if (i == 2) { break; }
                 zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.RemoveAt(i - 3);
             }
             #region XmlWrite
@@ -463,10 +462,9 @@ namespace BatMinecraftEdit
             XmlNodeList node = write_doc.SelectNodes(String.Format("/XmlSettings/JarHistory"));
             foreach (XmlNode node111 in node)
             {
-                // FirstChild and LastChild are the same when the node has zero children or exactly
-                // one. That node is kept and only its text is cleared. A node with two or more
-                // children is removed from its parent.
-                if (node111.LastChild == node111.FirstChild)
+                // The first JarHistory element is kept and only its text is cleared, so Load
+                // still finds one. Every other one is removed from its parent.
+                if (node111 == node.Item(0))
                 {
                     node111.InnerText = leerString;
                 }
@@ -733,10 +731,13 @@ namespace BatMinecraftEdit
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
             // The button follows the archive field: it is enabled only while the text is a path to
-            // an existing file.
+            // an existing file. That file's folder and name are then kept for the batch, as the
+            // dialog does.
             if (File.Exists(this.textBox1.Text) && this.textBox1.Text != string.Empty)
             {
                 button5.Enabled = true;
+                filePathDest = Path.GetDirectoryName(this.textBox1.Text);
+                fileNameOfDest = Path.GetFileName(this.textBox1.Text);
             }
             else
             {

@@ -987,6 +987,8 @@ namespace BatMinecraftEdit
             // radioButton16
             // 
             this.radioButton16.AutoSize = true;
+            this.radioButton16.Checked = true;
+            this.radioButton16.TabStop = true;
             this.radioButton16.UseVisualStyleBackColor = true;
             this.radioButton16.Location = new System.Drawing.Point(3, 49);
             this.radioButton16.Name = "radioButton16";
@@ -1018,6 +1020,8 @@ namespace BatMinecraftEdit
             // radioButton8
             // 
             this.radioButton8.AutoSize = true;
+            this.radioButton8.Checked = true;
+            this.radioButton8.TabStop = true;
             this.radioButton8.UseVisualStyleBackColor = true;
             this.radioButton8.Location = new System.Drawing.Point(3, 3);
             this.radioButton8.Name = "radioButton8";

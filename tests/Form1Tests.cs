@@ -178,6 +178,17 @@ namespace BatMinecraftEdit.Tests
             return menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
         }
 
+        /// <summary>Right-clicks the history entry and clicks the item of the right-click menu.</summary>
+        void RightClick(string entry, string item)
+        {
+            ToolStripItem history = Menu("zuletztGeladeneJARDateienToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == entry);
+            typeof(ToolStripItem).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(history, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(Form1).GetField("contextMenuStrip1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            menu.Items[item].PerformClick();
+            menu.Close();
+        }
+
         void Restart()
         {
             form.Dispose();
@@ -295,6 +306,18 @@ namespace BatMinecraftEdit.Tests
             Assert.IsTrue(Menu("erstellteDateiLöschenToolStripMenuItem").Enabled);
         }
 
+        // The menu controls start on "automatisch" and 10 s: CHOICE alone gets its time-out.
+        [Test]
+        public void ChoiceStartsWithTenSeconds()
+        {
+            Open();
+            Assert.IsTrue(Find<RadioButton>("radioButton16").Checked);
+            Choose(jar, "start");
+            Find<RadioButton>("radioButton15").Checked = true;
+            Save();
+            StringAssert.StartsWith("CHOICE /N /T 10 /C:AE /D A", Line(Batch("start.bat"), "CHOICE"));
+        }
+
         // Extras list: the backup item and the log file reach the batch.
         [Test]
         public void ExtrasWriteBackupAndLog()
@@ -347,6 +370,38 @@ namespace BatMinecraftEdit.Tests
             Choose(other, "start");
             Save();
             Assert.AreEqual(new[] { other, jar, "(leer)", "", "Liste leeren" }, RecentJars());
+        }
+
+        // Job 8: "Liste leeren" empties menu and history to one empty entry; a save then adds
+        // the jar once, and a restart lists it once.
+        [Test]
+        public void ClearListEmptiesMenuAndHistory()
+        {
+            Open();
+            SetHistory(jar, Path.Combine(dir, "other.jar"));
+            Restart();
+            Menu("toolStripMenuItem1").PerformClick();
+            Assert.AreEqual(new[] { "(leer)", "", "Liste leeren" }, RecentJars());
+            Assert.AreEqual(new[] { "" }, History());
+            Choose(jar, "start");
+            Save();
+            Assert.AreEqual(new[] { jar }, History());
+            Restart();
+            Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
+        }
+
+        // Job 8: "Löschen" removes the entry, and "Liste leeren" stays for the other one.
+        [Test]
+        public void DeleteRemovesOneEntry()
+        {
+            Open();
+            string other = Path.Combine(dir, "other.jar");
+            SetHistory(jar, other);
+            Restart();
+            RightClick(other, "löschenToolStripMenuItem");
+            Assert.AreEqual(new[] { jar }, History());
+            Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
+            Assert.IsTrue(Menu("toolStripMenuItem1").Enabled);
         }
 
         // A second save in one session writes only the keys ticked for it.
@@ -411,6 +466,24 @@ namespace BatMinecraftEdit.Tests
             Find<ComboBox>("comboBox1").Text = "";
             Assert.AreEqual(new[] { "Falsche Argumentation - Programmerror (4)" }, Save());
             Assert.IsFalse(File.Exists(Path.Combine(dir, "start.bat")));
+
+            Find<ComboBox>("comboBox1").Text = "1024";
+            Find<RadioButton>("radioButton13").Checked = true;
+            Find<TextBox>("textBox2").Text = "";
+            Assert.AreEqual(new[] { "Falsche Argumentation - Programmerror (4)" }, Save());
+            Assert.IsFalse(File.Exists(Path.Combine(dir, ".bat")));
+        }
+
+        // Job 6: a typed jar path gives the folder and the jar name of the batch.
+        [Test]
+        public void TypedJarPathIsUsed()
+        {
+            Open();
+            Find<TextBox>("textBox1").Text = jar;
+            Find<TextBox>("textBox2").Text = "start";
+            Find<RadioButton>("radioButton13").Checked = true;
+            Assert.AreEqual(new[] { "Datei wurde gespeichert" }, Save());
+            StringAssert.Contains(" -jar server.jar ", Line(Batch("start.bat"), "\"%ProgramFiles"));
         }
 
         // Job 9: the last saved batch is deleted.
@@ -423,6 +496,21 @@ namespace BatMinecraftEdit.Tests
             Assert.IsTrue(File.Exists(Path.Combine(dir, "start.bat")));
             Menu("erstellteDateiLöschenToolStripMenuItem").PerformClick();
             Assert.IsFalse(File.Exists(Path.Combine(dir, "start.bat")));
+        }
+
+        // Job 8 and 9: "Verwenden" loads the jar; the last saved batch, not the jar, is deleted.
+        [Test]
+        public void UseKeepsTheSavedBatch()
+        {
+            Open();
+            Choose(jar, "start");
+            Save();
+            RecentJars();
+            RightClick(jar, "verwendenToolStripMenuItem");
+            Assert.AreEqual(jar, Find<TextBox>("textBox1").Text);
+            Menu("erstellteDateiLöschenToolStripMenuItem").PerformClick();
+            Assert.IsFalse(File.Exists(Path.Combine(dir, "start.bat")));
+            Assert.IsTrue(File.Exists(jar));
         }
 
         // Job 11: F1 in the jar field opens the help on "Jar-Datei"; one help window at a time.
