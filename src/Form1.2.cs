@@ -331,6 +331,10 @@ namespace BatMinecraftEdit
                             {
                                 newFile.WriteLine("start /REALTIME cmd /C \"%~dpnx0\"");
                             }
+                            else
+                            {
+                                newFile.WriteLine("start cmd /C \"%~dpnx0\"");
+                            }
                             newFile.WriteLine("goto :EOF");
                             newFile.WriteLine(":minimized");
                             // These set the console to textBox3 columns by textBox4 lines, e.g.
@@ -367,6 +371,10 @@ namespace BatMinecraftEdit
                             else if (comboBox6.SelectedIndex == 5)
                             {
                                 newFile.WriteLine("start /REALTIME cmd /C \"%~dpnx0\"");
+                            }
+                            else
+                            {
+                                newFile.WriteLine("start cmd /C \"%~dpnx0\"");
                             }
                             newFile.WriteLine("goto :EOF");
                             newFile.WriteLine(":minimized");

@@ -328,12 +328,11 @@ namespace BatMinecraftEdit
 				}
 			}
 			
-			// Convert.ToInt32 throws a FormatException for any text that is not a whole number,
-			// such as a dotted address.
+			// The address is written as it was given, e.g. a dotted address.
 			if(ServerIpCheckedBukkit == true && ServerIpStringBukkit != string.Empty)
 			{
 				// Bind IP to a network card
-				TotalJarString = TotalJarString + "-h " + Convert.ToInt32(ServerIpStringBukkit) + " ";
+				TotalJarString = TotalJarString + "-h " + ServerIpStringBukkit + " ";
 			}
 			else
 			{
@@ -745,9 +744,9 @@ namespace BatMinecraftEdit
 			writer.WriteLine("ECHO ________________________________________________");
 			writer.WriteLine("ECHO.");
 			writer.WriteLine("ECHO" + McString + "Druecke (L), um einen OP zu loeschen.");
-			// CHOICE is used for radioButton15 or for detected Windows 7. ERRORLEVEL checks run
-			// from highest to lowest because "IF ERRORLEVEL n" is true for n and above.
-			if(radioButton15.Checked == true || (radioButton16.Checked == true && label13.Text.EndsWith("Windows 7") == true))
+			// CHOICE is used for radioButton15 or for any detected system but Vista and XP.
+			// ERRORLEVEL checks run from highest to lowest because "IF ERRORLEVEL n" is true for n and above.
+			if(radioButton15.Checked == true || (radioButton16.Checked == true && !(label13.Text.EndsWith("Windows Vista") || label13.Text.EndsWith("Windows XP"))))
 			{
 				writer.WriteLine("ECHO" + McString + "Druecke (M) fuer das Hauptmenue.");
 				writer.WriteLine("CHOICE /N /C:LHM /M \" " + McString + "Druecke (H), um einen OP hinzuzufuegen...\"");
@@ -776,11 +775,12 @@ namespace BatMinecraftEdit
 			writer.WriteLine("ECHO" + McString + "Um den Vorgang zu ueberspringen, lassen Sie die Zeile leer.");
 			writer.WriteLine("SET OP=");
 			writer.WriteLine("SET /p OP= " + McString +  "Name des Operators: ");
-			// OPSB holds the last line that find matched, case-insensitive. An exact equality with
-			// OP means the name already exists.
-			writer.WriteLine("FOR /f %%i in ('find /I \"%OP%\" %BINDIR%ops.txt') DO SET OPSB=%%i");
-			writer.WriteLine("IF \"%OPSB%\" EQU \"%OP%\" GOTO :empty");
 			writer.WriteLine("IF [%OP%] EQU [] GOTO :falschzwei");
+			// OPSB holds the line that equals OP as a whole, case-insensitive, or stays empty. An
+			// exact equality with OP means the name already exists.
+			writer.WriteLine("SET OPSB=");
+			writer.WriteLine("FOR /f %%i in ('findstr /I /X /C:\"%OP%\" %BINDIR%ops.txt') DO SET OPSB=%%i");
+			writer.WriteLine("IF \"%OPSB%\" EQU \"%OP%\" GOTO :empty");
 			writer.WriteLine("ECHO %OP%>> %BINDIR%ops.txt");
 			writer.WriteLine("ECHO" + McString + "%OP% wurde erfolgreich als OP zum Server hinzugefuegt!");
 			writer.WriteLine("GOTO :choice");
@@ -796,13 +796,13 @@ namespace BatMinecraftEdit
 			writer.WriteLine("ECHO" + McString + "Geben Sie nun den OP ein, den Sie loeschen moechten.");
 			writer.WriteLine("SET OP=");
 			writer.WriteLine("SET /p OP= " + McString +  "Name des Operators: ");
-			writer.WriteLine("FOR /f %%i in ('find /I \"%OP%\" %BINDIR%ops.txt') DO SET OPSB=%%i");
+			writer.WriteLine("SET OPSB=");
+			writer.WriteLine("FOR /f %%i in ('findstr /I /X /C:\"%OP%\" %BINDIR%ops.txt') DO SET OPSB=%%i");
 			writer.WriteLine("IF NOT \"%OPSB%\" EQU \"%OP%\" GOTO :falsch");
 			writer.WriteLine("IF [%OP%] EQU [] GOTO :falschzwei");		
-			// find /V removes every line containing the name as a substring, not only exact
-			// matches. The result goes through a temp file because ops.txt cannot be read and
-			// overwritten in one pipe.
-			writer.WriteLine("type %BINDIR%ops.txt | find /V \"%OP%\" >%BINDIR%opstemp.tmp");
+			// findstr /V /X removes only the line that equals the name as a whole. The result goes
+			// through a temp file because ops.txt cannot be read and overwritten in one pipe.
+			writer.WriteLine("type %BINDIR%ops.txt | findstr /V /X /C:\"%OP%\" >%BINDIR%opstemp.tmp");
 			writer.WriteLine("type %BINDIR%opstemp.tmp >%BINDIR%ops.txt");
 			writer.WriteLine("DEL %BINDIR%opstemp.tmp");
 			if(GetCheckStateExtra[3] == 1)

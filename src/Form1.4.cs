@@ -50,10 +50,10 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO.");
             writer.WriteLine("ECHO" + McString + "Druecke (D), um einen Spieler zu debannen.");
 
-            // On Windows 7, or when picked by radio button 15, a single-key CHOICE menu is
-            // written. The other branch uses SET /P. If neither condition holds, no prompt is
-            // written and the section falls through to GOTO :choice.
-            if (radioButton15.Checked || (radioButton16.Checked && label13.Text.EndsWith("Windows 7")))
+            // On any system but Vista and XP, or when picked by radio button 15, a single-key
+            // CHOICE menu is written. The other branch uses SET /P, for radio button 14 or on
+            // Vista and XP.
+            if (radioButton15.Checked || (radioButton16.Checked && !(label13.Text.EndsWith("Windows Vista") || label13.Text.EndsWith("Windows XP"))))
             {
                 writer.WriteLine("ECHO" + McString + "Druecke (M) fuer das Hauptmenue.");
                 // /C:DBM makes CHOICE return 1 for D, 2 for B and 3 for M.
@@ -90,14 +90,12 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO" + McString + "Um den Vorgang zu ueberspringen, lassen Sie die Zeile leer.");
             writer.WriteLine("SET BANNAME=");
             writer.WriteLine("SET /p BANNAME= " + McString + "Name des Spielers: ");
-            // FOR /f splits find's output at spaces. The first word of the last output line ends
-            // up in BANNAMEB.
-            writer.WriteLine("FOR /f %%i in ('find /I \"%BANNAME%\" %BINDIR%banned-players.txt') DO SET BANNAMEB=%%i");
-            // The duplicate check runs before the empty-input check and compares case-sensitively
-            // with the typed name. Because BANNAMEB is not cleared, it can still hold a value from
-            // an earlier run.
-            writer.WriteLine("IF \"%BANNAMEB%\" EQU \"%BANNAME%\" GOTO :Banempty");
             writer.WriteLine("IF [%BANNAME%] EQU [] GOTO :Banfalschzwei");
+            // BANNAMEB is cleared, then gets the line that equals the typed name as a whole,
+            // case-insensitive. The duplicate check compares it case-sensitively with the name.
+            writer.WriteLine("SET BANNAMEB=");
+            writer.WriteLine("FOR /f %%i in ('findstr /I /X /C:\"%BANNAME%\" %BINDIR%banned-players.txt') DO SET BANNAMEB=%%i");
+            writer.WriteLine("IF \"%BANNAMEB%\" EQU \"%BANNAME%\" GOTO :Banempty");
             // The name is appended as a new line. The > directly after %BANNAME% keeps a trailing
             // space out of the file.
             writer.WriteLine("ECHO %BANNAME%>> %BINDIR%banned-players.txt");
@@ -136,14 +134,15 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO" + McString + "Um den Vorgang zu ueberspringen, lassen Sie die Zeile leer.");
             writer.WriteLine("SET BANNAME=");
             writer.WriteLine("SET /p BANNAME= " + McString + "Name des Spielers: ");
-            writer.WriteLine("FOR /f %%i in ('find /I \"%BANNAME%\" %BINDIR%banned-players.txt') DO SET BANNAMEB=%%i");
+            writer.WriteLine("SET BANNAMEB=");
+            writer.WriteLine("FOR /f %%i in ('findstr /I /X /C:\"%BANNAME%\" %BINDIR%banned-players.txt') DO SET BANNAMEB=%%i");
             // Unbanning only proceeds when the typed name matches the looked-up line exactly.
             writer.WriteLine("IF NOT \"%BANNAMEB%\" EQU \"%BANNAME%\" GOTO :Banfalsch");
             writer.WriteLine("IF [%BANNAME%] EQU [] GOTO :Banfalschzwei");
-            // find /V without /I drops every line containing the text, case-sensitively, so "Bob"
-            // also removes "Bobby". The result goes to a temp file first, because a file cannot be
-            // both read and overwritten in the same pipe.
-            writer.WriteLine("type %BINDIR%banned-players.txt | find /V \"%BANNAME%\" >%BINDIR%bannedplayerstmp.tmp");
+            // findstr /V /X without /I drops only the line that equals the name, case-sensitively,
+            // so "Bob" keeps "Bobby". The result goes to a temp file first, because a file cannot
+            // be both read and overwritten in the same pipe.
+            writer.WriteLine("type %BINDIR%banned-players.txt | findstr /V /X /C:\"%BANNAME%\" >%BINDIR%bannedplayerstmp.tmp");
             // Copying with type writes back into the original file instead of replacing it.
             writer.WriteLine("type %BINDIR%bannedplayerstmp.tmp >%BINDIR%banned-players.txt");
             writer.WriteLine("DEL %BINDIR%bannedplayerstmp.tmp");
@@ -182,7 +181,7 @@ namespace BatMinecraftEdit
             // Delayed expansion is needed for the !EIPZ! accumulation inside the FOR loops below.
             writer.WriteLine("setlocal enableextensions enabledelayedexpansion");
             writer.WriteLine("ECHO" + McString + "Druecke (D), um eine IP zu debannen.");
-            if (radioButton15.Checked || (radioButton16.Checked && label13.Text.EndsWith("Windows 7")))
+            if (radioButton15.Checked || (radioButton16.Checked && !(label13.Text.EndsWith("Windows Vista") || label13.Text.EndsWith("Windows XP"))))
             {
                 writer.WriteLine("ECHO" + McString + "Druecke (M) fuer das Hauptmenue.");
                 // The same DBM key mapping applies here: 1 for D (unban), 2 for B (ban) and 3 for
@@ -249,7 +248,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("");
             writer.WriteLine(":IPsucessDebann");
             writer.WriteLine("SET \"EIP=%EIP:~,-1%");
-            writer.WriteLine("type %BINDIR%banned-ips.txt | find /V \"%EIP%\" >%BINDIR%bannedipstmp.tmp");
+            writer.WriteLine("type %BINDIR%banned-ips.txt | findstr /V /X /C:\"%EIP%\" >%BINDIR%bannedipstmp.tmp");
             writer.WriteLine("type %BINDIR%bannedipstmp.tmp >%BINDIR%banned-ips.txt");
             writer.WriteLine("DEL %BINDIR%bannedipstmp.tmp");
             writer.WriteLine("ECHO" + McString + "Die IP-Adresse %EIP% ist nun nicht mehr gebannt.");
@@ -285,7 +284,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO.");
             writer.WriteLine("ECHO" + McString + "Druecke (L), um einen Spieler von der Whitelist zu entfernen.");
 
-            if (radioButton15.Checked || (radioButton16.Checked && label13.Text.EndsWith("Windows 7")))
+            if (radioButton15.Checked || (radioButton16.Checked && !(label13.Text.EndsWith("Windows Vista") || label13.Text.EndsWith("Windows XP"))))
             {
                 writer.WriteLine("ECHO" + McString + "Druecke (M) fuer das Hauptmenue.");
                 // /C:LHM returns 1 for L (remove), 2 for H (add) and 3 for M (menu).
@@ -327,11 +326,12 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO" + McString + "Um den Vorgang zu ueberspringen, lassen Sie die Zeile leer.");
             writer.WriteLine("SET WHITENAME=");
             writer.WriteLine("SET /p WHITENAME=" + McString + "Name des Spielers: ");
-            // The duplicate check works as for bans: it takes the first word of find's last match,
-            // and WHITENAMEB is not cleared first.
-            writer.WriteLine("FOR /f %%i in ('find /I \"%WHITENAME%\" %BINDIR%white-list.txt') DO SET WHITENAMEB=%%i");
-            writer.WriteLine("IF \"%WHITENAMEB%\" EQU \"%WHITENAME%\" GOTO :Whiteempty");
             writer.WriteLine("IF [%WHITENAME%] EQU [] GOTO :Whitefalschzwei");
+            // The duplicate check works as for bans: WHITENAMEB is cleared, then gets the line that
+            // equals the name as a whole.
+            writer.WriteLine("SET WHITENAMEB=");
+            writer.WriteLine("FOR /f %%i in ('findstr /I /X /C:\"%WHITENAME%\" %BINDIR%white-list.txt') DO SET WHITENAMEB=%%i");
+            writer.WriteLine("IF \"%WHITENAMEB%\" EQU \"%WHITENAME%\" GOTO :Whiteempty");
             writer.WriteLine("ECHO %WHITENAME%>> %BINDIR%white-list.txt");
             writer.WriteLine("ECHO" + McString + "%WHITENAME% wurde erfolgreich zur Whitelist hinzugefuegt!");
             writer.WriteLine("GOTO :choice");
@@ -345,11 +345,13 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO" + McString + "Um den Vorgang zu ueberspringen, lassen Sie die Zeile leer.");
             writer.WriteLine("SET WHITENAME=");
             writer.WriteLine("SET /p WHITENAME=" + McString + "Name des Spielers: ");
-            writer.WriteLine("FOR /f %%i in ('find /I \"%WHITENAME%\" %BINDIR%white-list.txt') DO SET WHITENAMEB=%%i");
+            writer.WriteLine("SET WHITENAMEB=");
+            writer.WriteLine("FOR /f %%i in ('findstr /I /X /C:\"%WHITENAME%\" %BINDIR%white-list.txt') DO SET WHITENAMEB=%%i");
             writer.WriteLine("IF NOT \"%WHITENAMEB%\" EQU \"%WHITENAME%\" GOTO :Whitefalsch");
             writer.WriteLine("IF [%WHITENAME%] EQU [] GOTO :Whitefalschzwei");
-            // find /V removes every line containing the name, case-sensitively, via a temp file.
-            writer.WriteLine("type %BINDIR%white-list.txt | find /V \"%WHITENAME%\" >%BINDIR%white-listtmp.tmp");
+            // findstr /V /X removes only the line that equals the name, case-sensitively, via a
+            // temp file.
+            writer.WriteLine("type %BINDIR%white-list.txt | findstr /V /X /C:\"%WHITENAME%\" >%BINDIR%white-listtmp.tmp");
             writer.WriteLine("type %BINDIR%white-listtmp.tmp >%BINDIR%white-list.txt");
             writer.WriteLine("DEL %BINDIR%white-listtmp.tmp");
             writer.WriteLine("ECHO" + McString + "Der Spieler %WHITENAME% wurde erfolgreich von der Whitelist entfernt.");
@@ -416,7 +418,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO.");
             writer.WriteLine("setlocal enableextensions enabledelayedexpansion");
             writer.WriteLine("chcp 1252>NUL");
-            writer.WriteLine("FOR /f \"tokens=1 delims=\" %%a IN ('dir /b C:\\Program Files (x86)\\Minecraft Batch Editor\\Backups\\*.*') DO (");
+            writer.WriteLine("FOR /f \"tokens=1 delims=\" %%a IN ('dir /b \"C:\\Program Files (x86)\\Minecraft Batch Editor\\Backups\\*.*\"') DO (");
             writer.WriteLine("IF EXIST %%~dpnxa GOTO :jumpBackup");
             // Every entry that is not a jar prints a placeholder message instead of its name.
             writer.WriteLine("IF NOT '%%~na%%~xa'=='%%~na.jar' ECHO" + McString + "Ungueltiges Dateiformat.");
@@ -430,7 +432,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO" + McString + "Moechten Sie nun ein Backup der Minecraft.jar");
             writer.WriteLine("ECHO" + McString + "im Backupordner des MCBE erstellen?");
             writer.WriteLine("ECHO.");
-            writer.WriteLine("SET EINGABE= ");
+            writer.WriteLine("SET EINGABE=");
             writer.WriteLine("ECHO" + McString + "Druecke (J) und ENTER fuer Ja.");
             writer.WriteLine("ECHO" + McString + "Druecke ENTER oder (N) Nein, fuer das Hauptmenue.");
             writer.WriteLine("ECHO" + McString + "Druecke (T), um eine Jar zu tauschen.");
@@ -448,7 +450,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO" + McString + "Geben Sie nun einen aussagekraeftigen");
             writer.WriteLine("ECHO" + McString + "Dateinamen fuer das Backup ein.");
             writer.WriteLine("ECHO.");
-            writer.WriteLine("SET DATANAME= ");
+            writer.WriteLine("SET DATANAME=");
             writer.WriteLine("SET /P DATANAME=");
             writer.WriteLine("ECHO.");
             // An empty backup name asks again, so this loop only ends once a name is entered.
@@ -457,7 +459,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO" + McString + "Geben Sie nun den zu Suchenden Namen der originalen");
             writer.WriteLine("ECHO" + McString + "Jar-Datei ein, aber ohne die Dateiendung.");
             writer.WriteLine("ECHO.");
-            writer.WriteLine("SET MCNAME= ");
+            writer.WriteLine("SET MCNAME=");
             writer.WriteLine("SET /P MCNAME=");
             writer.WriteLine("ECHO.");
             // An empty jar name is replaced by "minecraft" in :ErrorBackupeins, which then resumes
@@ -466,13 +468,13 @@ namespace BatMinecraftEdit
             writer.WriteLine(":CreateBackupZwei");
             writer.WriteLine("ECHO ________________________________________________");
             // The source jar is checked first, so a missing jar never creates the backup folder.
-            writer.WriteLine("IF NOT EXIST \"C:\\Users\\Obbemex\\AppData\\Roaming\\.minecraft\\bin\\%MCNAME%.jar\" GOTO :FailBackup");
+            writer.WriteLine("IF NOT EXIST \"%APPDATA%\\.minecraft\\bin\\%MCNAME%.jar\" GOTO :FailBackup");
             // :CreateBackupFolder creates the folder and jumps back to :CreateBackupDrei, so the
             // copy runs either way.
             writer.WriteLine("IF NOT EXIST \"C:\\Program Files (x86)\\Minecraft Batch Editor\\Backups\" GOTO :CreateBackupFolder");
             writer.WriteLine(":CreateBackupDrei");
             // /-Y asks before overwriting an existing backup with the same name.
-            writer.WriteLine("COPY /-Y \"C:\\Users\\Obbemex\\AppData\\Roaming\\.minecraft\\bin\\%MCNAME%.jar\" \"C:\\Program Files (x86)\\Minecraft Batch Editor\\Backups\\%DATANAME%.jar\"");
+            writer.WriteLine("COPY /-Y \"%APPDATA%\\.minecraft\\bin\\%MCNAME%.jar\" \"C:\\Program Files (x86)\\Minecraft Batch Editor\\Backups\\%DATANAME%.jar\"");
             writer.WriteLine("ECHO" + McString + "Das Backup wurde erfolgreich um %time% erstellt.");
             writer.WriteLine("GOTO :choice");
             writer.WriteLine("");

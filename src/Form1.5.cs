@@ -50,9 +50,9 @@ namespace BatMinecraftEdit
             MinecraftErrorlevel[0] = 1;
 
             // The timed CHOICE menu is used when radioButton15 is chosen, or when radioButton16 is
-            // chosen and the detected system is Windows 7. The Vista/XP branch further down reads
-            // typed input instead.
-            if (radioButton15.Checked == true || (radioButton16.Checked == true && label13.Text.EndsWith("Windows 7")))
+            // chosen and the detected system is neither Vista nor XP. The Vista/XP branch further
+            // down reads typed input instead.
+            if (radioButton15.Checked == true || (radioButton16.Checked == true && !(label13.Text.EndsWith("Windows Vista") || label13.Text.EndsWith("Windows XP"))))
             {   
                 if (radioButton8.Checked == true)
                 {
@@ -174,7 +174,7 @@ namespace BatMinecraftEdit
 
             #region Errorlevel - Winlose festlegen
 
-            if (radioButton15.Checked == true || (radioButton16.Checked == true && label13.Text.EndsWith("Windows 7")))
+            if (radioButton15.Checked == true || (radioButton16.Checked == true && !(label13.Text.EndsWith("Windows Vista") || label13.Text.EndsWith("Windows XP"))))
             {   
                 if (radioButton8.Checked == true)
                 {
@@ -483,41 +483,38 @@ namespace BatMinecraftEdit
 
             this.Height = this.Height - groupBox7.Height + linkLabel3.Height;
             
-            // The operating system label is filled only when the settings file already exists. On
-            // first run it gets no suffix, so the Windows 7 and Vista/XP tests in CheckCheckBoxes
-            // match none of the label-based cases.
+            // The operating system label is filled on every start, the first one included, for
+            // the Vista/XP tests in CheckCheckBoxes.
+            OperatingSystem osInfo = Environment.OSVersion;
+
+            // Only version 5.1 (XP), 6.0 (Vista) and 6.1 (7) are named. Other minor versions
+            // of major 5 or 6 add nothing to the label. Any other major version is reported as
+            // unknown.
+            if (osInfo.Version.Major == 5)
+            {
+                if (osInfo.Version.Minor == 1)
+                {
+                    label13.Text = label13.Text + "Windows XP";
+                }
+            }
+            else if (osInfo.Version.Major == 6)
+            {
+                if (osInfo.Version.Minor == 0)
+                {
+                    label13.Text = label13.Text + "Windows Vista";
+                }
+                else if (osInfo.Version.Minor == 1)
+                {
+                    label13.Text = label13.Text + "Windows 7";
+                }
+            }
+            else
+            {
+                label13.Text = label13.Text + "unbekanntes Windows";
+            }
+
             if (File.Exists(Path.Combine(DataLocation, "Settings.xml")) == true)
             {
-                OperatingSystem osInfo = Environment.OSVersion;
-
-                // Only version 5.1 (XP), 6.0 (Vista) and 6.1 (7) are named. Other minor versions
-                // of major 5 or 6 add nothing to the label. Any other major version is reported as
-                // unknown.
-                if (osInfo.Version.Major == 5)
-                {
-                    if (osInfo.Version.Minor == 1)
-                    {
-                        label13.Text = label13.Text + "Windows XP";
-                    }
-                }
-                else if (osInfo.Version.Major == 6)
-                {
-                    if (osInfo.Version.Minor == 0)
-                    {
-                        label13.Text = label13.Text + "Windows Vista";
-                    }
-                    else if (osInfo.Version.Minor == 1)
-                    {
-                        label13.Text = label13.Text + "Windows 7";
-                    }
-                }
-                else
-                {
-                    label13.Text = label13.Text + "unbekanntes Windows";
-                }
-
-
-                
                 XmlDocument document = new XmlDocument();
                 document.Load(Path.Combine(DataLocation, "Settings.xml"));
 

@@ -706,17 +706,16 @@ namespace BatMinecraftEdit
                     textBox2.Text = FileNameReadContent1;
 
                     // fileNameOfDest is emptied first, so the Path.Combine below returns just the
-                    // chosen directory.
+                    // archive's directory.
                     fileNameOfDest = "";
                     filePathDest = Path.GetDirectoryName(save.FileName);
 
                     string tmpstrin;
-                    tmpstrin = Path.GetDirectoryName(save.FileName); 
+                    tmpstrin = Path.GetDirectoryName(Path.GetFullPath(this.textBox1.Text)); 
                     tmpstrin = Path.Combine(tmpstrin, fileNameOfDest);
-                    // Builds the archive path in the save directory from the selected archive's
-                    // file name, wrapped in quotes so spaces survive in the batch file. For
-                    // example, saving to C:\Games with D:\x\mc.jar selected gives
-                    // "C:\Games\mc.jar" with the quotes.
+                    // Builds the full path of the selected archive, wrapped in quotes so spaces
+                    // survive in the batch file. For example, saving to C:\Games with D:\x\mc.jar
+                    // selected gives "D:\x\mc.jar" with the quotes.
                     fileNameOfDest = "\"" + tmpstrin +  "\\" + Path.GetFileName(this.textBox1.Text) + "\"";
 
                     MessageBox.Show(fileNameOfDest);

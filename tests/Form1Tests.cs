@@ -306,13 +306,21 @@ namespace BatMinecraftEdit.Tests
             Assert.IsTrue(Menu("erstellteDateiLöschenToolStripMenuItem").Enabled);
         }
 
-        // The menu controls start on "automatisch" and 10 s: CHOICE alone gets its time-out.
+        // The menu controls start on "automatisch" and 10 s. At the first start on a system that
+        // is neither Vista nor XP, automatic writes CHOICE in the menu and its sections, as CHOICE
+        // alone does; both get the time-out.
         [Test]
         public void ChoiceStartsWithTenSeconds()
         {
             Open();
             Assert.IsTrue(Find<RadioButton>("radioButton16").Checked);
             Choose(jar, "start");
+            Find<CheckBox>("checkBox3").Checked = true;
+            Save();
+            string[] lines = Batch("start.bat");
+            StringAssert.StartsWith("CHOICE /N /T 10 /C:OAE /D A", Line(lines, "CHOICE /N /T"));
+            StringAssert.StartsWith("CHOICE /N /C:LHM /M", Line(lines, "CHOICE /N /C:L"));
+            Find<CheckBox>("checkBox3").Checked = false;
             Find<RadioButton>("radioButton15").Checked = true;
             Save();
             StringAssert.StartsWith("CHOICE /N /T 10 /C:AE /D A", Line(Batch("start.bat"), "CHOICE"));
@@ -331,6 +339,31 @@ namespace BatMinecraftEdit.Tests
             string[] lines = Batch("start.bat");
             StringAssert.StartsWith("CHOICE /N /C:MAE /M", Line(lines, "CHOICE"));
             CollectionAssert.IsSubsetOf(new[] { "IF ERRORLEVEL 1 GOTO :Backup", ":Backup", "ECHO [INFO] [%time:~0,8%] [%Date%] Logging gestartet.>>%BINDIR%log[MCBE].txt" }, lines);
+            // The backup prompts start empty, the listing quotes its folder, the jar is looked
+            // for in the user's own application data.
+            CollectionAssert.IsSubsetOf(new[] { "SET EINGABE=", "SET DATANAME=", "SET MCNAME=",
+                "FOR /f \"tokens=1 delims=\" %%a IN ('dir /b \"C:\\Program Files (x86)\\Minecraft Batch Editor\\Backups\\*.*\"') DO (",
+                "IF NOT EXIST \"%APPDATA%\\.minecraft\\bin\\%MCNAME%.jar\" GOTO :FailBackup" }, lines);
+        }
+
+        // Console menu sections: an empty name is skipped before the lookup, and a name is looked
+        // up and removed only as a whole line, so "Bob" leaves "Bobby".
+        [Test]
+        public void MenuSectionsMatchWholeNames()
+        {
+            Open();
+            Choose(jar, "start");
+            foreach (string box in new[] { "checkBox3", "checkBox6", "checkBox7" })
+                Find<CheckBox>(box).Checked = true;
+            Save();
+            string batch = string.Join("\n", Batch("start.bat"));
+            StringAssert.Contains(string.Join("\n", "IF [%BANNAME%] EQU [] GOTO :Banfalschzwei", "SET BANNAMEB=",
+                "FOR /f %%i in ('findstr /I /X /C:\"%BANNAME%\" %BINDIR%banned-players.txt') DO SET BANNAMEB=%%i",
+                "IF \"%BANNAMEB%\" EQU \"%BANNAME%\" GOTO :Banempty"), batch);
+            foreach (string removal in new[] { "ops.txt | findstr /V /X /C:\"%OP%\" >", "banned-players.txt | findstr /V /X /C:\"%BANNAME%\" >",
+                "banned-ips.txt | findstr /V /X /C:\"%EIP%\" >", "white-list.txt | findstr /V /X /C:\"%WHITENAME%\" >" })
+                StringAssert.Contains("type %BINDIR%" + removal, batch);
+            StringAssert.DoesNotContain("find /", batch);
         }
 
         // Own time-out: the chosen seconds reach the CHOICE line.
@@ -386,6 +419,7 @@ namespace BatMinecraftEdit.Tests
             Choose(jar, "start");
             Save();
             Assert.AreEqual(new[] { jar }, History());
+            Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
             Restart();
             Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
         }
@@ -446,6 +480,10 @@ namespace BatMinecraftEdit.Tests
             StringAssert.Contains(" -jar \"" + dir + "\\server.jar\" ", Line(Batch("start2.bat"), "\"%ProgramFiles"));
             Run(() => Find<Button>("button5").PerformClick(), Path.Combine(dir, "other.bat"), DialogResult.Yes, DialogResult.OK, DialogResult.No);
             Assert.IsTrue(File.Exists(Path.Combine(dir, "other1.bat")));
+            // Saved in another folder, the batch still names the jar where it is.
+            string elsewhere = Directory.CreateDirectory(Path.Combine(dir, "elsewhere")).FullName;
+            Run(() => Find<Button>("button5").PerformClick(), Path.Combine(elsewhere, "start.bat"));
+            StringAssert.Contains(" -jar \"" + dir + "\\server.jar\" ", Line(File.ReadAllLines(Path.Combine(elsewhere, "start.bat")), "\"%ProgramFiles"));
         }
 
         // Job 6, error paths: a missing folder (2), a path not ending in .jar (3), a missing field (4).
