@@ -711,7 +711,7 @@ namespace BatMinecraftEdit
                         XmlNodeList nodelist_LastJar = doc.SelectNodes("/XmlSettings/JarHistory");
                         XmlNode node_JarHistory = doc.SelectSingleNode("/XmlSettings");
 
-                        bool exists = false;
+                        bool exists = nodelist_LastJar.Cast<XmlNode>().Any(entry => entry.InnerText == lastCompiledJar);
 
                         // These Bukkit values are saved only while the menu option is checked. The
                         // file is saved after each node is set.
@@ -738,12 +738,12 @@ namespace BatMinecraftEdit
                             doc.Save(Path.Combine(DataLocation, "Settings.xml"));
                         }
 
-                        // An entry whose text equals leerString is reused for the new jar. A
-                        // matching entry counts as already present, so the same jar is not added
-                        // twice.
+                        // A matching entry counts as already present, so the same jar is not added
+                        // twice. Otherwise the first entry whose text equals leerString is reused
+                        // for the new jar.
                         foreach (XmlNode item in nodelist_LastJar)
                         {
-                            if (item.InnerText == leerString)
+                            if (item.InnerText == leerString && !exists)
                             {
                                 item.InnerText = lastCompiledJar;
                                 doc.Save(Path.Combine(DataLocation, "Settings.xml"));

@@ -220,7 +220,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("IF [%EIN%] EQU [] GOTO :Banfalschzwei");
             writer.WriteLine("FOR %%i IN (%EIN%) DO ECHO %%i|findstr /R %patternIP% >nul && set \"EIPZ=!EIPZ!%%i \"");
             writer.WriteLine("IF DEFINED EIPZ GOTO :IPsucessBan");
-            writer.WriteLine("ECHO" + McString + "Die IP-Adresse %EIPZ% ist ungueltig.");
+            writer.WriteLine("ECHO" + McString + "Die IP-Adresse %EIN% ist ungueltig.");
             writer.WriteLine("GOTO :choice");
             writer.WriteLine("");
             writer.WriteLine(":IPsucessBan");
@@ -243,7 +243,7 @@ namespace BatMinecraftEdit
             // The same token filtering is applied here, with the result collected in EIP.
             writer.WriteLine("FOR %%i IN (%EINZ%) DO ECHO %%i|findstr /R %patternIP% >NUL && SET \"EIP=!EIP!%%i \"");
             writer.WriteLine("IF DEFINED EIP GOTO :IPsucessDebann");
-            writer.WriteLine("ECHO" + McString + "Die IP-Adresse %EIP% ist ungueltig.");
+            writer.WriteLine("ECHO" + McString + "Die IP-Adresse %EINZ% ist ungueltig.");
             writer.WriteLine("GOTO :choice");
             writer.WriteLine("");
             writer.WriteLine(":IPsucessDebann");

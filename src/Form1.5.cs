@@ -642,6 +642,7 @@ namespace BatMinecraftEdit
 				RegistryKey Finalkey = MyRegistryLocalmachine.OpenSubKey("SOFTWARE\\JavaSoft\\Java Runtime Environment");
 
 				label12.Text = label12.Text + Finalkey.GetValue("CurrentVersion").ToString(); 
+				Finalkey.Close();
             }
             catch
             {
@@ -782,10 +783,12 @@ namespace BatMinecraftEdit
                         MessageBoxIcon symbol = MessageBoxIcon.Exclamation;
                         MessageBox.Show("Der Computer hat nicht genügend RAM für diese Option zur verfügung. Es wurde entsprechend herunterreduziert auf den maximalen RAM-Speicher.", "Nicht genügend RAM", buton, symbol);
                         comboBox1.Text = Convert.ToString(Convert.ToInt32(computerram));
+                        MegaByteSizeTotal = Convert.ToInt32(comboBox1.Text);
                     }
                 }
-                // When radioButton1 is selected, the value is capped at 1500. The check runs even
-                // when checkBox5 skips the RAM test, using the last stored MegaByteSizeTotal.
+                // When radioButton1 is selected, the value is capped at 1500, tested on the value
+                // after a possible reduction. The check runs even when checkBox5 skips the RAM
+                // test, using the last stored MegaByteSizeTotal.
                 if (MegaByteSizeTotal > 1500)
                 {
                     if (radioButton1.Checked == true)
