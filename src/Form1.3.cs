@@ -744,8 +744,9 @@ namespace BatMinecraftEdit
 			writer.WriteLine("ECHO ________________________________________________");
 			writer.WriteLine("ECHO.");
 			writer.WriteLine("ECHO" + McString + "Druecke (L), um einen OP zu loeschen.");
-			// CHOICE is used for radioButton15 or for any detected system but Vista and XP.
-			// ERRORLEVEL checks run from highest to lowest because "IF ERRORLEVEL n" is true for n and above.
+			// CHOICE is used for radioButton15 or for any detected system but Vista and XP. The
+			// ERRORLEVEL checks run from highest to lowest because "IF ERRORLEVEL n" is true for n
+			// and above.
 			if(radioButton15.Checked == true || (radioButton16.Checked == true && !(label13.Text.EndsWith("Windows Vista") || label13.Text.EndsWith("Windows XP"))))
 			{
 				writer.WriteLine("ECHO" + McString + "Druecke (M) fuer das Hauptmenue.");
