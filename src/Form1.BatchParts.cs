@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using System.IO.Pipes;
 using System.Xml;
-using System.IO.Ports;
 using System.Text;
-using Microsoft.VisualBasic;
 
 
 namespace BatMinecraftEdit

@@ -1,7 +1,6 @@
 namespace BatMinecraftEdit
 {
     using System;
-    using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
-using System.Linq.Expressions;
 using System.Xml;
-using Microsoft.Win32;
 
 namespace BatMinecraftEdit
 {

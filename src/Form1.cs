@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Media;
 using System.Windows.Forms;
-using System.Security.Cryptography;
 namespace BatMinecraftEdit {
     public partial class Form1 : Form {
         public string PluginordnerBukkit = String.Empty;
