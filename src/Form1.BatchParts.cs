@@ -92,14 +92,14 @@ namespace BatMinecraftEdit
 				{
 					if(radioButton1.Checked == true)
 					{
-						if(File.Exists(java7direcory32Bit))
+						if(File.Exists(java7directory32Bit))
 						{
 							// Java 7 für 32 bit
 							Javastring = "\"" + prozent + "ProgramFiles%\\Java\\jre7\\bin\\java.exe"+"\"";	
 						}
 						else
 						{
-							if(File.Exists(javadirecory32Bit))
+							if(File.Exists(java6directory32Bit))
 							{
 								// Java 6 für 32 bit
 								Javastring = "\"" + prozent + "ProgramFiles%\\Java\\jre6\\bin\\java.exe"+"\"";	
@@ -122,7 +122,7 @@ namespace BatMinecraftEdit
 							}
 							else
 							{
-								if(File.Exists(javadirectory64Bit))
+								if(File.Exists(java6directory64Bit))
 								{
 									// Java 6 für 64 bit
 									Javastring = "\"" + prozent + "ProgramFiles(x86)%\\Java\\jre6\\bin\\java.exe"+"\"";		
@@ -138,14 +138,14 @@ namespace BatMinecraftEdit
 						{
 							if(!Directory.Exists(@"C:\Program Files (x86)"))
 							{
-								if(File.Exists(java7direcory32Bit))
+								if(File.Exists(java7directory32Bit))
 								{
 									// Java 7 für 32 bit
 									Javastring = "\"" + prozent + "ProgramFiles%\\Java\\jre7\\bin\\java.exe"+"\"";	
 								}
 								else
 								{
-									if(File.Exists(javadirecory32Bit))
+									if(File.Exists(java6directory32Bit))
 									{
 										// Java 6 für 32 bit
 										Javastring = "\"" + prozent + "ProgramFiles%\\Java\\jre6\\bin\\java.exe"+"\"";	
@@ -166,7 +166,7 @@ namespace BatMinecraftEdit
 								}
 								else
 								{
-									if(File.Exists(javadirectory64Bit))
+									if(File.Exists(java6directory64Bit))
 									{
 										// Java 6 für 64 bit
 										Javastring = "\"" + prozent + "ProgramFiles(x86)%\\Java\\jre6\\bin\\java.exe"+"\"";	
@@ -645,7 +645,7 @@ namespace BatMinecraftEdit
 		public void ServerProperties(StreamWriter writer)
 		{
 			writer.WriteLine(":properties");
-			if(GetCheckStateExtra[1] == 1)
+			if(ExtraCheckStates[1] == 1)
 			{
 				writer.WriteLine("CLS");
 			}
@@ -667,7 +667,7 @@ namespace BatMinecraftEdit
 			writer.WriteLine("ECHO.");
 			writer.WriteLine("ECHO" + McString + "Es wurden %Counter% Zeilen gefunden.");
 			writer.WriteLine("chcp 850>NUL");
-			if(GetCheckStateExtra[3] == 1)
+			if(ExtraCheckStates[3] == 1)
 			{
 				writer.WriteLine("ECHO [INFO] [%time:~0,8%] [%Date%] Plugins angezeigt.>>%BINDIR%log[MCBE].txt");
 			}
@@ -717,7 +717,7 @@ namespace BatMinecraftEdit
 		public void OpsFestlegen(StreamWriter writer)
 		{
 			writer.WriteLine(":admin");
-			if(GetCheckStateExtra[1] == 1)
+			if(ExtraCheckStates[1] == 1)
 			{
 				writer.WriteLine("CLS");
 			}
@@ -733,7 +733,7 @@ namespace BatMinecraftEdit
 			writer.WriteLine("FOR /f \"delims=:\" %%A IN ('findstr /N .* %BINDIR%ops.txt') DO SET Counter=%%A");
 			writer.WriteLine("ECHO.");
 			writer.WriteLine("ECHO" + McString + "Es wurden %Counter% OPs gefunden.");
-			if(GetCheckStateExtra[3] == 1)
+			if(ExtraCheckStates[3] == 1)
 			{
 				writer.WriteLine("ECHO [INFO] [%time:~0,8%] [%Date%] Operatoren angezeigt.>>%BINDIR%log[MCBE].txt");
 			}
@@ -803,7 +803,7 @@ namespace BatMinecraftEdit
 			writer.WriteLine("type %BINDIR%ops.txt | findstr /V /X /C:\"%OP%\" >%BINDIR%opstemp.tmp");
 			writer.WriteLine("type %BINDIR%opstemp.tmp >%BINDIR%ops.txt");
 			writer.WriteLine("DEL %BINDIR%opstemp.tmp");
-			if(GetCheckStateExtra[3] == 1)
+			if(ExtraCheckStates[3] == 1)
 			{
 				writer.WriteLine("ECHO [INFO] [%time:~0,8%] [%Date%] Operator %OP% hinzugefuegt.>>%BINDIR%log[MCBE].txt");
 			}
@@ -812,7 +812,7 @@ namespace BatMinecraftEdit
 			writer.WriteLine("");
 			writer.WriteLine(":falsch");
 			writer.WriteLine("ECHO" + McString + "Dieser OP existiert nicht.");
-			if(GetCheckStateExtra[3] == 1)
+			if(ExtraCheckStates[3] == 1)
 			{
 				writer.WriteLine("ECHO [ERROR] [%time:~0,8%] [%Date%] Operator nicht gefunden.>>%BINDIR%log[MCBE].txt");
 			}

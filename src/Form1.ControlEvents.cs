@@ -60,7 +60,7 @@ namespace BatMinecraftEdit
         private void checkedListBox1_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // Each extra keeps its check state under its list index, e.g. 4 for the backup item.
-            GetCheckStateExtra[e.Index] = (int)e.NewValue;
+            ExtraCheckStates[e.Index] = (int)e.NewValue;
         }
 
         private void radioButton10_CheckedChanged(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace BatMinecraftEdit
         /// </summary>
         private void domainUpDown1_SelectedItemChanged(object sender, EventArgs e)
         {
-            time = Convert.ToInt32(domainUpDown1.Text);
+            timeoutSeconds = Convert.ToInt32(domainUpDown1.Text);
         }
 
         private void comboBox5_SelectedIndexChanged(object sender, EventArgs e)

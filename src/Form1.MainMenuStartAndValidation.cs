@@ -31,7 +31,7 @@ namespace BatMinecraftEdit
             ChoiceString[0] = "/C:";
             Array.Clear(ChoiceString, 1, 9);
             #region Löschkommando
-            if (GetCheckStateExtra[0] == 1)
+            if (ExtraCheckStates[0] == 1)
             {
                 writer.WriteLine("CLS");
             }
@@ -59,7 +59,7 @@ namespace BatMinecraftEdit
                 }
                 else if (radioButton10.Checked == true)
                 {
-                    writer.WriteLine("ECHO" + McString + "In " + time + " Sekunden wird das Programm automatisch beendet.");
+                    writer.WriteLine("ECHO" + McString + "In " + timeoutSeconds + " Sekunden wird das Programm automatisch beendet.");
                 }
             }
             else if (radioButton14.Checked == true
@@ -148,7 +148,7 @@ namespace BatMinecraftEdit
 
             // The backup key is stored in ChoiceString[9] but its ERRORLEVEL is stored in index
             // 11. Index 9 is used below for E.
-            if (GetCheckStateExtra[4] == 1)
+            if (ExtraCheckStates[4] == 1)
             {
                 writer.WriteLine("ECHO" + McString + "Druecke (M), um ein Backup der Minecraft.jar zu erstellen.");
                 ChoiceString[9] = "M";
@@ -186,7 +186,7 @@ namespace BatMinecraftEdit
                 }
                 else if (radioButton10.Checked == true)
                 {
-                    writer.WriteLine("CHOICE /N /T " + time + " " + ChoiceString[0] + ChoiceString[1] + ChoiceString[2] + ChoiceString[3] +
+                    writer.WriteLine("CHOICE /N /T " + timeoutSeconds + " " + ChoiceString[0] + ChoiceString[1] + ChoiceString[2] + ChoiceString[3] +
                                ChoiceString[4] + ChoiceString[5] + ChoiceString[6] + ChoiceString[7] + ChoiceString[9] + ChoiceString[8] +
                                " /D A /M \" " + McString + "Druecke (A), um das Programm direkt zu beenden...\"");
                 }
@@ -207,7 +207,7 @@ namespace BatMinecraftEdit
                 writer.WriteLine("IF ERRORLEVEL " + MinecraftErrorlevel[8] + " GOTO :endabrupt");
                 
                 #region Backup
-                if (GetCheckStateExtra[4] == 1)
+                if (ExtraCheckStates[4] == 1)
                 {
                     writer.WriteLine("IF ERRORLEVEL " + MinecraftErrorlevel[11] + " GOTO :Backup");
                 }
@@ -274,7 +274,7 @@ namespace BatMinecraftEdit
                 writer.WriteLine("IF [%EINGABE%] EQU [] GOTO :endabrupt");
                 
                 #region Backup
-                if (GetCheckStateExtra[4] == 1)
+                if (ExtraCheckStates[4] == 1)
                 {
                     // These comparisons are plain string equality, so the typed letter must match
                     // the case of the menu letter exactly.
@@ -394,9 +394,9 @@ namespace BatMinecraftEdit
             
             if (checkBox8.Checked == true)
             {
-                PluginsAnzeigenOderLöschen(writer);
+                PluginsAnzeigen(writer);
             }
-            if (GetCheckStateExtra[4] == 1)
+            if (ExtraCheckStates[4] == 1)
             {
                 BackUpOfJar(writer);
             }
@@ -652,11 +652,11 @@ namespace BatMinecraftEdit
         private void newHistoryItem_MouseDown(object sender, MouseEventArgs e)
         {
             // A right click keeps the dropdown open while the context menu is shown. It also
-            // stores the item's index, which the delete and use handlers read through ToolCount.
+            // stores the item's index in HistoryItemIndex, which the delete and use handlers read.
             System.Windows.Forms.ToolStripItem sens1 = (ToolStripItem)sender; if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 zuletztGeladeneJARDateienToolStripMenuItem.DropDown.AutoClose = false;
-                ToolCount = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.IndexOf(sens1);
+                HistoryItemIndex = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.IndexOf(sens1);
                 contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
@@ -670,8 +670,8 @@ namespace BatMinecraftEdit
         }
         private void löschenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string text = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text;
-            zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.RemoveAt(ToolCount);
+            string text = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[HistoryItemIndex].Text;
+            zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.RemoveAt(HistoryItemIndex);
             XmlDocument document = new XmlDocument();
             document.Load(Path.Combine(DataLocation, "Settings.xml"));
 
@@ -704,10 +704,10 @@ namespace BatMinecraftEdit
         {
             // This takes the same path the history item holds and also keeps it as the last
             // jar, as a drop does, which a plain left click does not do.
-            textBox1.Text = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text;
-            fileNameOfDest = Path.GetFileName(zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text);
-            filePathDest = Path.GetDirectoryName(zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text);
-            lastCompiledJar = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[ToolCount].Text;
+            textBox1.Text = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[HistoryItemIndex].Text;
+            fileNameOfDest = Path.GetFileName(zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[HistoryItemIndex].Text);
+            filePathDest = Path.GetDirectoryName(zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[HistoryItemIndex].Text);
+            lastCompiledJar = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[HistoryItemIndex].Text;
         }
 
         #endregion

@@ -14,9 +14,9 @@ namespace BatMinecraftEdit
         {
             writer.WriteLine(":Spielerbannen");
 
-            // Flag 1 of GetCheckStateExtra controls whether each section clears the console; flag
+            // Flag 1 of ExtraCheckStates controls whether each section clears the console; flag
             // 3 controls the optional log lines.
-            if (GetCheckStateExtra[1] == 1)
+            if (ExtraCheckStates[1] == 1)
             {
                 writer.WriteLine("CLS");
             }
@@ -40,7 +40,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("ECHO.");
             writer.WriteLine("ECHO" + McString + "Es wurden %Counter% gebannte Spielernamen gefunden.");
 
-            if (GetCheckStateExtra[3] == 1)
+            if (ExtraCheckStates[3] == 1)
             {
                 // %time:~0,8% takes the first eight characters of the time, e.g. "14:03:27".
                 writer.WriteLine("ECHO [INFO] [%time:~0,8%] [%Date%] Gebannte Spieler angezeigt.>>%BINDIR%log[MCBE]%Date%.txt");
@@ -100,7 +100,7 @@ namespace BatMinecraftEdit
             // space out of the file.
             writer.WriteLine("ECHO %BANNAME%>> %BINDIR%banned-players.txt");
 
-            if (GetCheckStateExtra[3] == 1)
+            if (ExtraCheckStates[3] == 1)
             {
                 writer.WriteLine("ECHO [INFO] [%time:~0,8%] [%Date%] %BANNAME% vom Server gebannt.>>%BINDIR%log[MCBE]%Date%.txt");
             }
@@ -116,7 +116,7 @@ namespace BatMinecraftEdit
             writer.WriteLine(":Banempty");
             writer.WriteLine("ECHO" + McString + "Dieser Spieler ist bereits gebannt.");
 
-            if (GetCheckStateExtra[3] == 1)
+            if (ExtraCheckStates[3] == 1)
             {
                 writer.WriteLine("ECHO [ERROR] [%time:~0,8%] [%Date%] Spieler bereits vom Server gebannt.>>%BINDIR%log[MCBE]%Date%.txt");
             }
@@ -148,7 +148,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("DEL %BINDIR%bannedplayerstmp.tmp");
             writer.WriteLine("ECHO" + McString + "Der Spieler %BANNAME% wurde erfolgreich begnadigt.");
 
-            if (GetCheckStateExtra[3] == 1)
+            if (ExtraCheckStates[3] == 1)
             {
                 writer.WriteLine("ECHO [INFO] [%time:~0,8%] [%Date%] %BANNAME% wurde begnadigt.>>%BINDIR%log[MCBE]%Date%.txt");
             }
@@ -159,7 +159,7 @@ namespace BatMinecraftEdit
             // but uses banned-ips.txt.
             writer.WriteLine(":Ipbannen");
 
-            if (GetCheckStateExtra[1] == 1)
+            if (ExtraCheckStates[1] == 1)
             {
                 writer.WriteLine("CLS");
             }
@@ -263,7 +263,7 @@ namespace BatMinecraftEdit
         public void WhiteListVerwalten(StreamWriter writer)
         {
             writer.WriteLine(":Whitelist");
-            if (GetCheckStateExtra[1] == 1)
+            if (ExtraCheckStates[1] == 1)
             {
                 writer.WriteLine("CLS");
             }
@@ -360,12 +360,12 @@ namespace BatMinecraftEdit
         }
 
         /// <summary>
-        /// Writes the plugin listing. Despite the method name, only display code is written.
+        /// Writes the plugin listing.
         /// </summary>
-        public void PluginsAnzeigenOderLöschen(StreamWriter writer)
+        public void PluginsAnzeigen(StreamWriter writer)
         {
             writer.WriteLine(":Pluginsfunktion");
-            if (GetCheckStateExtra[1] == 1)
+            if (ExtraCheckStates[1] == 1)
             {
                 writer.WriteLine("CLS");
             }
@@ -388,7 +388,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("IF '%%~na%%~xa'=='%%~na.jar' ECHO" + McString + "%%~na%%~xa");
             writer.WriteLine(")");
 
-            if (GetCheckStateExtra[3] == 1)
+            if (ExtraCheckStates[3] == 1)
             {
                 // This log line goes to a file without the date in its name, unlike the ban
                 // section's log lines.
@@ -406,7 +406,7 @@ namespace BatMinecraftEdit
         public void BackUpOfJar(StreamWriter writer)
         {
             writer.WriteLine(":Backup");
-            if (GetCheckStateExtra[1] == 1)
+            if (ExtraCheckStates[1] == 1)
             {
                 writer.WriteLine("CLS");
             }

@@ -277,7 +277,7 @@ namespace BatMinecraftEdit
                     StreamWriter newFile = new StreamWriter(Path.Combine(filePathDest, textBox2.Text));
                     try
                     {
-                        if (GetCheckStateExtra[2] == 1)
+                        if (ExtraCheckStates[2] == 1)
                         {
                             // McString goes between ECHO and the message text. A single space
                             // gives plain output. Otherwise each line gets a time prefix, where
@@ -290,7 +290,7 @@ namespace BatMinecraftEdit
                             McString = " %time:~0,8% [MCBE] ";
                         }
                         newFile.WriteLine("@ECHO OFF");
-                        if (GetCheckStateExtra[3] == 1)
+                        if (ExtraCheckStates[3] == 1)
                         {
                             newFile.WriteLine("ECHO [INFO] [%time:~0,8%] [%Date%] Logging gestartet.>>%BINDIR%log[MCBE].txt");
                         }
@@ -551,11 +551,11 @@ namespace BatMinecraftEdit
                             //32-Bit-System
                             if (radioButton1.Checked)
                             {
-                                if (File.Exists(java7direcory32Bit))
+                                if (File.Exists(java7directory32Bit))
                                 {
                                     javaPath = '"' + @"%ProgramFiles%\Java\jre7\bin\java.exe" + '"';
                                 }
-                                else if (File.Exists(javadirecory32Bit))
+                                else if (File.Exists(java6directory32Bit))
                                 {
                                     javaPath = '"' + @"%ProgramFiles%\Java\jre6\bin\java.exe" + '"';
                                 }
@@ -570,7 +570,7 @@ namespace BatMinecraftEdit
                                 {
                                     javaPath = '"' + @"%ProgramFiles(x86)%\Java\jre7\bin\java.exe" + '"';
                                 }
-                                else if (File.Exists(javadirectory64Bit))
+                                else if (File.Exists(java6directory64Bit))
                                 {
                                     javaPath = '"' + @"%ProgramFiles(x86)%\Java\jre6\bin\java.exe" + '"';
                                 }
@@ -585,11 +585,11 @@ namespace BatMinecraftEdit
                                 // or 64-bit search here.
                                 if (!Directory.Exists(@"C:\Program Files (x86)"))
                                 {
-                                    if (File.Exists(java7direcory32Bit))
+                                    if (File.Exists(java7directory32Bit))
                                     {
                                         javaPath = '"' + @"%ProgramFiles%\Java\jre7\bin\java.exe" + '"';
                                     }
-                                    else if (File.Exists(javadirecory32Bit))
+                                    else if (File.Exists(java6directory32Bit))
                                     {
                                         javaPath = '"' + @"%ProgramFiles%\Java\jre6\bin\java.exe" + '"';
                                     }
@@ -604,7 +604,7 @@ namespace BatMinecraftEdit
                                     {
                                         javaPath = '"' + @"%ProgramFiles(x86)%\Java\jre7\bin\java.exe" + '"';
                                     }
-                                    else if (File.Exists(javadirectory64Bit))
+                                    else if (File.Exists(java6directory64Bit))
                                     {
                                         javaPath = '"' + @"%ProgramFiles(x86)%\Java\jre6\bin\java.exe" + '"';
                                     }

@@ -28,10 +28,10 @@ namespace BatMinecraftEdit {
         public bool speichernUnterPressed = false;
         public int index = 1;
         public int MegaByteSizeTotal = 0;
-        public int time = 0;
-        public int ToolCount = 0;
+        public int timeoutSeconds = 0;
+        public int HistoryItemIndex = 0;
         public int[] MinecraftErrorlevel = new int[20];
-        public int[] GetCheckStateExtra = new int[20];
+        public int[] ExtraCheckStates = new int[20];
         public int JavaVersionnumber = 6;
         public string McString = " %time:~0,8% [MCBE] ";
         public string fileNameOfDest = "";
@@ -40,9 +40,9 @@ namespace BatMinecraftEdit {
         public string lastCompiledFileName = "";
         public string lastCompiledJar = "";
         public string java7directory64Bit = @"C:\Program Files (x86)\Java\jre7\bin\java.exe";
-        public string java7direcory32Bit = @"C:\Program Files\Java\jre7\bin\java.exe";
-        public string javadirectory64Bit = @"C:\Program Files (x86)\Java\jre6\bin\java.exe";
-        public string javadirecory32Bit = @"C:\Program Files\Java\jre6\bin\java.exe";
+        public string java7directory32Bit = @"C:\Program Files\Java\jre7\bin\java.exe";
+        public string java6directory64Bit = @"C:\Program Files (x86)\Java\jre6\bin\java.exe";
+        public string java6directory32Bit = @"C:\Program Files\Java\jre6\bin\java.exe";
         public string DataLocation = @"C:\Program Files (x86)\Minecraft Batch Editor";
         public const string leerString = "";
         public Form1() {
