@@ -17,17 +17,7 @@ namespace BatMinecraftEdit
 		private void CheckJava(StreamWriter writer, string prozent)
 		{
 			string Javastring = string.Empty;
-			string Jarname = "";
-			
-			// Both branches assign the same value, so the jar name never depends on this flag.
-			if(!speichernUnterPressed)
-			{
-				Jarname = fileNameOfDest;
-			}
-			else
-			{
-				Jarname = fileNameOfDest;
-			}
+			string Jarname = fileNameOfDest;
 			
 			writer.WriteLine("chcp 1252>NUL");	
 			
@@ -386,13 +376,6 @@ namespace BatMinecraftEdit
 				TotalJarString = TotalJarString + "-nojline ";
 			}
 			writer.WriteLine(TotalJarString);
-			
-			// The trimmed string is only a local copy and is never written or returned, so the
-			// trailing space is already in the script line written above.
-			if(TotalJarString.EndsWith(" "))
-			{
-				TotalJarString = TotalJarString.Substring(0, TotalJarString.Length - 1);
-			}
 		}
 		
 		/// <summary>
@@ -507,39 +490,39 @@ namespace BatMinecraftEdit
 				}
 				if(comboBox3.SelectedIndex == 1)
 				{		
-					ColorFront = Convert.ToString(1);
+					ColorFront = "1";
 				}
 				if(comboBox3.SelectedIndex == 2)
 				{		
-					ColorFront = Convert.ToString(2);
+					ColorFront = "2";
 				}
 				if(comboBox3.SelectedIndex == 3)
 				{		
-					ColorFront = Convert.ToString(3);
+					ColorFront = "3";
 				}
 				if(comboBox3.SelectedIndex == 4)
 				{		
-					ColorFront = Convert.ToString(4);
+					ColorFront = "4";
 				}
 				if(comboBox3.SelectedIndex == 5)
 				{		
-					ColorFront = Convert.ToString(5);
+					ColorFront = "5";
 				}
 				if(comboBox3.SelectedIndex == 6)
 				{		
-					ColorFront = Convert.ToString(6);
+					ColorFront = "6";
 				}
 				if(comboBox3.SelectedIndex == 7)
 				{	
-					ColorFront = Convert.ToString(7);
+					ColorFront = "7";
 				}
 				if(comboBox3.SelectedIndex == 8)
 				{		
-					ColorFront = Convert.ToString(8);
+					ColorFront = "8";
 				}
 				if(comboBox3.SelectedIndex == 9)
 				{		
-					ColorFront = Convert.ToString(9);
+					ColorFront = "9";
 				}
 				if(comboBox3.SelectedIndex == 10)
 				{

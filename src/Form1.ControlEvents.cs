@@ -34,7 +34,7 @@ namespace BatMinecraftEdit
                     {
                         // A value above installed RAM is replaced by the RAM size in megabytes.
                         // Test records that at least one box was lowered.
-                        this.comboBox1.Text = Convert.ToString(Convert.ToInt32(MemRAM));
+                        this.comboBox1.Text = MemRAM.ToString();
                         Test = true;
                     }
                 }
@@ -43,7 +43,7 @@ namespace BatMinecraftEdit
                     MegaByteSizeTotal = Convert.ToInt32(this.comboBox2.Text);
                     if (MegaByteSizeTotal > Convert.ToInt32(MemRAM))
                     {
-                        this.comboBox2.Text = Convert.ToString(Convert.ToInt32(MemRAM));
+                        this.comboBox2.Text = MemRAM.ToString();
                         Test = true;
                     }
                 }
@@ -504,7 +504,7 @@ namespace BatMinecraftEdit
                 string Caption1 = "Prozess konnte nicht gestartet werden - Programmerror (5)";
                 MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
                 MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                DialogResult Result1 = MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
             }
         }
 
@@ -541,7 +541,7 @@ namespace BatMinecraftEdit
                 string Caption1 = "Prozess konnte nicht gestartet werden - Programmerror (5)";
                 MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
                 MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                DialogResult Result1 = MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
             }
         }
 
@@ -638,7 +638,7 @@ namespace BatMinecraftEdit
                 string Caption1 = "Prozess konnte nicht gestartet werden - Programmerror (11)";
                 MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
                 MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                DialogResult Result1 = MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
             }
         }
 
@@ -682,41 +682,30 @@ namespace BatMinecraftEdit
                     string Caption1 = "Pfad zu lang - Programmerror (12)";
                     MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
                     MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                    DialogResult Result1 = MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                    MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
                 }
                 else
                 {
-                    string FilePathReadContent1 = Path.GetDirectoryName(save.FileName);
-                    string FileNameReadContent1 = Path.GetFileName(save.FileName);
-
-                    if (FilePathReadContent1.EndsWith(".bat") == false)
-                    {
-                        FilePathReadContent1 = FilePathReadContent1 + ".bat";
-                    }
+                    string batchName = Path.GetFileName(save.FileName);
 
                     // Only the file name is forced to end in ".bat". A name the user typed as
                     // "start" becomes "start.bat" in textBox2. The check is case-sensitive, so
                     // "start.BAT" becomes "start.BAT.bat".
-                    if (FileNameReadContent1.EndsWith(".bat") == false)
+                    if (batchName.EndsWith(".bat") == false)
                     {
-                        FileNameReadContent1 = FileNameReadContent1 + ".bat";
+                        batchName = batchName + ".bat";
                     }
 
 
-                    textBox2.Text = FileNameReadContent1;
+                    textBox2.Text = batchName;
 
-                    // fileNameOfDest is emptied first, so the Path.Combine below returns just the
-                    // archive's directory.
-                    fileNameOfDest = "";
                     filePathDest = Path.GetDirectoryName(save.FileName);
 
-                    string tmpstrin;
-                    tmpstrin = Path.GetDirectoryName(Path.GetFullPath(this.textBox1.Text)); 
-                    tmpstrin = Path.Combine(tmpstrin, fileNameOfDest);
+                    string jarFolder = Path.GetDirectoryName(Path.GetFullPath(this.textBox1.Text)); 
                     // Builds the full path of the selected archive, wrapped in quotes so spaces
                     // survive in the batch file. For example, saving to C:\Games with D:\x\mc.jar
                     // selected gives "D:\x\mc.jar" with the quotes.
-                    fileNameOfDest = "\"" + tmpstrin +  "\\" + Path.GetFileName(this.textBox1.Text) + "\"";
+                    fileNameOfDest = "\"" + jarFolder +  "\\" + Path.GetFileName(this.textBox1.Text) + "\"";
 
                     MessageBox.Show(fileNameOfDest);
                     speichernUnterPressed = true;

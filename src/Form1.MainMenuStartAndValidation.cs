@@ -438,7 +438,7 @@ namespace BatMinecraftEdit
 
             MessageBoxButtons schalter = MessageBoxButtons.OK;
             MessageBoxIcon symbol = MessageBoxIcon.Information;
-            DialogResult result = MessageBox.Show(nachricht, titel, schalter, symbol);
+            MessageBox.Show(nachricht, titel, schalter, symbol);
         }
         #endregion
         #region Was beim starten passiert
@@ -548,9 +548,9 @@ namespace BatMinecraftEdit
                     if (node.InnerText != leerString)
                     {
                         leerToolStripMenuItem.Visible = false;
-                        System.Windows.Forms.ToolStripMenuItem newHistoryItem = new System.Windows.Forms.ToolStripMenuItem();
-                        newHistoryItem.Click += new System.EventHandler(newHistoryItem_Click);
-                        newHistoryItem.MouseDown += new System.Windows.Forms.MouseEventHandler(newHistoryItem_MouseDown);
+                        ToolStripMenuItem newHistoryItem = new ToolStripMenuItem();
+                        newHistoryItem.Click += new EventHandler(newHistoryItem_Click);
+                        newHistoryItem.MouseDown += new MouseEventHandler(newHistoryItem_MouseDown);
                         newHistoryItem.Text = node.InnerText;
                         // Each entry is inserted at the top, so the menu lists the history in
                         // reverse of the file order.
@@ -637,11 +637,10 @@ namespace BatMinecraftEdit
             {
 				// If the Java key or its CurrentVersion value is missing, the exception is caught
 				// and the version is shown as unknown.
-				RegistryKey MyRegistryLocalmachine = Microsoft.Win32.Registry.LocalMachine;
-				RegistryKey Finalkey = MyRegistryLocalmachine.OpenSubKey("SOFTWARE\\JavaSoft\\Java Runtime Environment");
+				RegistryKey javaKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\JavaSoft\\Java Runtime Environment");
 
-				label12.Text = label12.Text + Finalkey.GetValue("CurrentVersion").ToString(); 
-				Finalkey.Close();
+				label12.Text = label12.Text + javaKey.GetValue("CurrentVersion").ToString(); 
+				javaKey.Close();
             }
             catch
             {
@@ -653,10 +652,11 @@ namespace BatMinecraftEdit
         {
             // A right click keeps the dropdown open while the context menu is shown. It also
             // stores the item's index in HistoryItemIndex, which the delete and use handlers read.
-            System.Windows.Forms.ToolStripItem sens1 = (ToolStripItem)sender; if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            ToolStripItem item = (ToolStripItem)sender;
+            if (e.Button == MouseButtons.Right)
             {
                 zuletztGeladeneJARDateienToolStripMenuItem.DropDown.AutoClose = false;
-                HistoryItemIndex = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.IndexOf(sens1);
+                HistoryItemIndex = zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.IndexOf(item);
                 contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
@@ -752,7 +752,7 @@ namespace BatMinecraftEdit
                 string Caption = "Fehler bei dem Finden der Datei - Programmerror (2)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.Error;
-                DialogResult result = MessageBox.Show(Message, Caption, buttons, icon);
+                MessageBox.Show(Message, Caption, buttons, icon);
 
                 // Set the Focus back to the TextBox.
                 this.textBox1.Focus();
@@ -781,7 +781,7 @@ namespace BatMinecraftEdit
                         MessageBoxButtons buton = MessageBoxButtons.OK;
                         MessageBoxIcon symbol = MessageBoxIcon.Exclamation;
                         MessageBox.Show("Der Computer hat nicht genügend RAM für diese Option zur verfügung. Es wurde entsprechend herunterreduziert auf den maximalen RAM-Speicher.", "Nicht genügend RAM", buton, symbol);
-                        comboBox1.Text = Convert.ToString(Convert.ToInt32(computerram));
+                        comboBox1.Text = computerram.ToString();
                         MegaByteSizeTotal = Convert.ToInt32(comboBox1.Text);
                     }
                 }
@@ -792,7 +792,7 @@ namespace BatMinecraftEdit
                 {
                     if (radioButton1.Checked == true)
                     {
-                        comboBox1.Text = Convert.ToString(1500);
+                        comboBox1.Text = "1500";
                     }
                 }
             }
@@ -816,7 +816,7 @@ namespace BatMinecraftEdit
                         MessageBoxButtons buton = MessageBoxButtons.OK;
                         MessageBoxIcon symbol = MessageBoxIcon.Exclamation;
                         MessageBox.Show("Der Computer hat nicht genügend RAM für diese Option zur verfügung. Es wurde entsprechend herunterreduziert auf den maximalen RAM-Speicher.", "Nicht genügend RAM", buton, symbol);
-                        comboBox2.Text = Convert.ToString(Convert.ToInt32(computerram));
+                        comboBox2.Text = computerram.ToString();
                     }
                     // This re-reads the value after a possible reduction, so the 1500 cap below
                     // tests the reduced number.
@@ -826,7 +826,7 @@ namespace BatMinecraftEdit
                 {
                     if (radioButton1.Checked == true)
                     {
-                        comboBox2.Text = Convert.ToString(1500);
+                        comboBox2.Text = "1500";
                     }
                 }
             }

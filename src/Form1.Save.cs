@@ -48,10 +48,8 @@ namespace BatMinecraftEdit
                     DialogResult result = MessageBox.Show(text, caption, buttons, icon);
                     if (result == DialogResult.Yes)
                     {
-                        string newtext1 = KorrigierePfad(textBox1.Text);
-                        textBox1.Text = newtext1;
-                        string newtext2 = KorrigiereDatei(textBox2.Text);
-                        textBox2.Text = newtext2;
+                        textBox1.Text = KorrigierePfad(textBox1.Text);
+                        textBox2.Text = KorrigiereDatei(textBox2.Text);
                     }
                     else
                     {
@@ -68,8 +66,7 @@ namespace BatMinecraftEdit
                     DialogResult result = MessageBox.Show(text, caption, buttons, icon);
                     if (result == DialogResult.Yes)
                     {
-                        string newtext = KorrigiereDatei(textBox2.Text);
-                        textBox2.Text = newtext;
+                        textBox2.Text = KorrigiereDatei(textBox2.Text);
                     }
                     else
                     {
@@ -86,8 +83,7 @@ namespace BatMinecraftEdit
                     DialogResult result = MessageBox.Show(text, caption, buttons, icon);
                     if (result == DialogResult.Yes)
                     {
-                        string newtext = KorrigierePfad(textBox1.Text);
-                        textBox1.Text = newtext;
+                        textBox1.Text = KorrigierePfad(textBox1.Text);
                     }
                     else
                     {
@@ -105,7 +101,7 @@ namespace BatMinecraftEdit
                         string caption = "Invalide Zeichen im Pfad - Programmerror (9)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         MessageBoxIcon icon = MessageBoxIcon.Error;
-                        DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                        MessageBox.Show(text, caption, buttons, icon);
                         AbortSave = true;
                         break;
                     }
@@ -119,7 +115,7 @@ namespace BatMinecraftEdit
                         string caption = "Invalide Zeichen im Pfad - Programmerror (9)";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         MessageBoxIcon icon = MessageBoxIcon.Error;
-                        DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                        MessageBox.Show(text, caption, buttons, icon);
                         AbortSave = true;
                         break;
                     }
@@ -146,7 +142,7 @@ namespace BatMinecraftEdit
                     string caption = "Fehler bei dem Finden der Datei - Programmerror (2)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBoxIcon icon = MessageBoxIcon.Error;
-                    DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                    MessageBox.Show(text, caption, buttons, icon);
                     textBox1.Focus();
                     AbortSave = true;
                 }
@@ -160,7 +156,7 @@ namespace BatMinecraftEdit
                     string caption = "Valide Datei - Programmerror (6)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBoxIcon icon = MessageBoxIcon.Error;
-                    DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                    MessageBox.Show(text, caption, buttons, icon);
                     textBox1.Focus();
                     AbortSave = true;
                 }
@@ -235,7 +231,7 @@ namespace BatMinecraftEdit
                     string caption = "Falsche Dateiendung - Programmerror (3)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBoxIcon icon = MessageBoxIcon.Error;
-                    DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                    MessageBox.Show(text, caption, buttons, icon);
                 }
                 else if (textBox1.Text == "" || !(radioButton1.Checked || radioButton2.Checked || radioButton3.Checked) || comboBox1.Text == "" || comboBox2.Text == "" || textBox2.Text == "")
                 {
@@ -244,7 +240,7 @@ namespace BatMinecraftEdit
                     string caption = "Falsche Argumentation - Programmerror (4)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBoxIcon icon = MessageBoxIcon.Error;
-                    DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                    MessageBox.Show(text, caption, buttons, icon);
                 }
                 else if (comboBox5.SelectedIndex == 4 && (textBox3.Text == "" || textBox4.Text == string.Empty))
                 {
@@ -253,7 +249,7 @@ namespace BatMinecraftEdit
                     string caption = "Falsche Argumentation - Programmerror (4)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBoxIcon icon = MessageBoxIcon.Error;
-                    DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                    MessageBox.Show(text, caption, buttons, icon);
                 }
                 else if (!(radioButton11.Checked || radioButton12.Checked || radioButton13.Checked) || (!radioButton1.Checked && !radioButton2.Checked && !radioButton3.Checked))
                 {
@@ -262,7 +258,7 @@ namespace BatMinecraftEdit
                     string caption = "Java-Version undefiniert - Programmerror (14)";
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBoxIcon icon = MessageBoxIcon.Error;
-                    DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                    MessageBox.Show(text, caption, buttons, icon);
                 }
                 else
                 {
@@ -343,7 +339,7 @@ namespace BatMinecraftEdit
                         {
                             // The width in pixels of the primary screen at the time of saving. It
                             // is written into the batch as a fixed number.
-                            int res = Screen.PrimaryScreen.Bounds.Width; //resolution width
+                            int screenWidth = Screen.PrimaryScreen.Bounds.Width;
                             newFile.WriteLine("if not \"%minimized%\"==\"\" goto :minimized");
                             newFile.WriteLine("set minimized=true");
                             if (comboBox6.SelectedIndex == 0)
@@ -376,7 +372,7 @@ namespace BatMinecraftEdit
                             }
                             newFile.WriteLine("goto :EOF");
                             newFile.WriteLine(":minimized");
-                            newFile.WriteLine("mode " + res);
+                            newFile.WriteLine("mode " + screenWidth);
                         }
                         else if (comboBox5.SelectedIndex == 2)
                         {
@@ -482,15 +478,7 @@ namespace BatMinecraftEdit
                         newFile.WriteLine("SET BINDIR=%~dp0");
                         newFile.WriteLine("CD /D \"%BINDIR%\""); //Variable for executables
                         //Erhalt des Pfades der zu ladenden Datei (also die Jar-Datei)
-                        string fileName = "";
-                        if (speichernUnterPressed == false)
-                        {
-                            fileName = fileNameOfDest;
-                        }
-                        else
-                        {
-                            fileName = fileNameOfDest;
-                        }
+                        string fileName = fileNameOfDest;
                         speichernUnterPressed = false;
                         //Beginne Bearbeitung der *.bat
                         newFile.WriteLine("chcp 1252>NUL");
@@ -777,7 +765,7 @@ namespace BatMinecraftEdit
                         string caption = "Datei wurde gespeichert";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         MessageBoxIcon icon = MessageBoxIcon.Information;
-                        DialogResult result = MessageBox.Show(text, caption, buttons, icon);
+                        MessageBox.Show(text, caption, buttons, icon);
                         // These menu entries work on the last file written, so they are enabled
                         // only after a successful save.
                         compileToolStripMenuItem.Enabled = true;
@@ -787,7 +775,7 @@ namespace BatMinecraftEdit
                         // Die kompilierte *.bat Datei soll geöffnet werden und die Datei ausgeführt werden.
                         try
                         {
-                            System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
+                            ProcessStartInfo startInfo = new ProcessStartInfo();
                             startInfo.FileName = lastCompiledFileName;
                             // The .bat path is started through the shell, which runs it with cmd.
                             // Any failure is shown as a message instead of being thrown.
@@ -800,7 +788,7 @@ namespace BatMinecraftEdit
                             string caption1 = "Prozess konnte nicht gestartet werden - Programmerror (5)";
                             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
                             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-                            DialogResult result1 = MessageBox.Show(text1, caption1, buttons1, icon1);
+                            MessageBox.Show(text1, caption1, buttons1, icon1);
                         }
                     }
                     else
@@ -814,7 +802,7 @@ namespace BatMinecraftEdit
                             string caption1 = "Datei wurde gespeichert";
                             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
                             MessageBoxIcon icon1 = MessageBoxIcon.Information;
-                            DialogResult result1 = MessageBox.Show(text1, caption1, buttons1, icon1);
+                            MessageBox.Show(text1, caption1, buttons1, icon1);
                             compileToolStripMenuItem.Enabled = true;
                             erstellteDateiLöschenToolStripMenuItem.Enabled = true;
                             erstellteDateiInEditorÖffenToolStripMenuItem.Enabled = true;
@@ -826,7 +814,7 @@ namespace BatMinecraftEdit
                             string caption1 = "Datei existiert nicht nach speichern - Programmerror (13)";
                             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
                             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-                            DialogResult result1 = MessageBox.Show(text1, caption1, buttons1, icon1);
+                            MessageBox.Show(text1, caption1, buttons1, icon1);
                         }
                     }
                 }

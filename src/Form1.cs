@@ -89,7 +89,7 @@ namespace BatMinecraftEdit {
                 string title = "Falsche Dateiendung - Programmerror (3)";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.Error;
-                DialogResult result = MessageBox.Show(message, title, buttons, icon);
+                MessageBox.Show(message, title, buttons, icon);
              }
             
         }
