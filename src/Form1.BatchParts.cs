@@ -398,14 +398,14 @@ namespace BatMinecraftEdit
 				XmlNodeList elemList = doc.SelectNodes("/XmlSettings/JarHistory");
 				toolStripMenuItem1.Enabled = true;
 				
-				foreach(XmlElement temp in elemList)
+				foreach(XmlElement entry in elemList)
 				{
 					// A placeholder entry means the history is empty. The clear item is disabled
 					// and the loop stops.
-					if(temp.InnerText == Form1.leerString)
+					if(entry.InnerText == Form1.leerString)
 					{	
 						toolStripMenuItem1.Enabled = false;
-						firstEntry = temp.InnerText;
+						firstEntry = entry.InnerText;
 						break;
 					}
 
@@ -414,7 +414,7 @@ namespace BatMinecraftEdit
 					var inMenu = false;
 					for (var i = 0; i < this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Count - 3; i++)
 					{
-						if (this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[i].Text.Equals(temp.InnerText))
+						if (this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[i].Text.Equals(entry.InnerText))
 						{
 							inMenu = true;
 						}
@@ -425,7 +425,7 @@ namespace BatMinecraftEdit
 						var newHistoryItem = new ToolStripMenuItem();
 						newHistoryItem.Click += newHistoryItem_Click;
 						newHistoryItem.MouseDown += newHistoryItem_MouseDown;
-						newHistoryItem.Text = temp.InnerText;
+						newHistoryItem.Text = entry.InnerText;
 						this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Insert(0, newHistoryItem);
 					}
 
@@ -433,7 +433,7 @@ namespace BatMinecraftEdit
 					// so the comparison is made against it.
 					if (this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Count == 3)
 					{
-						if (!this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[0].Text.Equals(temp.InnerText))
+						if (!this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems[0].Text.Equals(entry.InnerText))
 						{
 						}
 						else
@@ -442,7 +442,7 @@ namespace BatMinecraftEdit
 							var newHistoryItem = new ToolStripMenuItem();
 							newHistoryItem.Click += newHistoryItem_Click;
 							newHistoryItem.MouseDown += newHistoryItem_MouseDown;
-							newHistoryItem.Text = temp.InnerText;
+							newHistoryItem.Text = entry.InnerText;
 							this.zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.Insert(0, newHistoryItem);
 						}
 					}
@@ -478,147 +478,147 @@ namespace BatMinecraftEdit
 		/// </summary>
 		private void GetColor(StreamWriter writer)
 		{
-			string ColorFront = "";
+			string ColorCode = "";
 			
 			if(radioButton5.Checked == true)
 			{
-				// A selection index outside 0..14 (for example -1) leaves ColorFront empty, so
+				// A selection index outside 0..14 (for example -1) leaves ColorCode empty, so
 				// only one digit is written.
 				if(comboBox3.SelectedIndex == 0)
 				{
-					ColorFront = "F";
+					ColorCode = "F";
 				}
 				if(comboBox3.SelectedIndex == 1)
 				{		
-					ColorFront = "1";
+					ColorCode = "1";
 				}
 				if(comboBox3.SelectedIndex == 2)
 				{		
-					ColorFront = "2";
+					ColorCode = "2";
 				}
 				if(comboBox3.SelectedIndex == 3)
 				{		
-					ColorFront = "3";
+					ColorCode = "3";
 				}
 				if(comboBox3.SelectedIndex == 4)
 				{		
-					ColorFront = "4";
+					ColorCode = "4";
 				}
 				if(comboBox3.SelectedIndex == 5)
 				{		
-					ColorFront = "5";
+					ColorCode = "5";
 				}
 				if(comboBox3.SelectedIndex == 6)
 				{		
-					ColorFront = "6";
+					ColorCode = "6";
 				}
 				if(comboBox3.SelectedIndex == 7)
 				{	
-					ColorFront = "7";
+					ColorCode = "7";
 				}
 				if(comboBox3.SelectedIndex == 8)
 				{		
-					ColorFront = "8";
+					ColorCode = "8";
 				}
 				if(comboBox3.SelectedIndex == 9)
 				{		
-					ColorFront = "9";
+					ColorCode = "9";
 				}
 				if(comboBox3.SelectedIndex == 10)
 				{
-					ColorFront = "A";
+					ColorCode = "A";
 				}
 				if(comboBox3.SelectedIndex == 11)
 				{	
-					ColorFront = "B";
+					ColorCode = "B";
 				}
 				if(comboBox3.SelectedIndex == 12)
 				{		
-					ColorFront = "C";
+					ColorCode = "C";
 				}
 				
 				if(comboBox3.SelectedIndex == 13)
 				{
-					ColorFront = "D";
+					ColorCode = "D";
 				}
 				
 				if(comboBox3.SelectedIndex == 14)
 				{		
-					ColorFront = "E";
+					ColorCode = "E";
 				}
 			}
 			else
 			{
-				ColorFront = "0";
+				ColorCode = "0";
 			}
 			if(radioButton6.Checked == true)
 			{
 				if(comboBox4.SelectedIndex == 0)
 				{			
-					ColorFront = ColorFront + "0";
+					ColorCode = ColorCode + "0";
 				}
 				if(comboBox4.SelectedIndex == 1)
 				{	
-					ColorFront = ColorFront + "1";
+					ColorCode = ColorCode + "1";
 				}
 				if(comboBox4.SelectedIndex == 2)
 				{		
-					ColorFront = ColorFront + "2";
+					ColorCode = ColorCode + "2";
 				}
 				if(comboBox4.SelectedIndex == 3)
 				{		
-					ColorFront = ColorFront + "3";
+					ColorCode = ColorCode + "3";
 				}
 				if(comboBox4.SelectedIndex == 4)
 				{		
-					ColorFront = ColorFront + "4";
+					ColorCode = ColorCode + "4";
 				}
 				if(comboBox4.SelectedIndex == 5)
 				{		
-					ColorFront = ColorFront + "5";
+					ColorCode = ColorCode + "5";
 				}
 				if(comboBox4.SelectedIndex == 6)
 				{		
-					ColorFront = ColorFront + "6";
+					ColorCode = ColorCode + "6";
 				}
 				if(comboBox4.SelectedIndex == 7)
 				{	
-					ColorFront = ColorFront + "7";
+					ColorCode = ColorCode + "7";
 				}
 				if(comboBox4.SelectedIndex == 8)
 				{		
-					ColorFront = ColorFront + "8";
+					ColorCode = ColorCode + "8";
 				}
 				if(comboBox4.SelectedIndex == 9)
 				{		
-					ColorFront = ColorFront + "9";
+					ColorCode = ColorCode + "9";
 				}
 				if(comboBox4.SelectedIndex == 10)
 				{
-					ColorFront = ColorFront + "A";
+					ColorCode = ColorCode + "A";
 				}
 				if(comboBox4.SelectedIndex == 11)
 				{	
-					ColorFront = ColorFront + "B";
+					ColorCode = ColorCode + "B";
 				}
 				if(comboBox4.SelectedIndex == 12)
 				{		
-					ColorFront = ColorFront + "C";
+					ColorCode = ColorCode + "C";
 				}
 				if(comboBox4.SelectedIndex == 13)
 				{
-					ColorFront = ColorFront + "D";
+					ColorCode = ColorCode + "D";
 				}
 				if(comboBox4.SelectedIndex == 14)
 				{		
-					ColorFront = ColorFront + "E";
+					ColorCode = ColorCode + "E";
 				}
 			}
 			else
 			{
-				ColorFront = ColorFront + "F";
+				ColorCode = ColorCode + "F";
 			}
-			writer.WriteLine("COLOR " + ColorFront);
+			writer.WriteLine("COLOR " + ColorCode);
 		}
 		
 		/// <summary>

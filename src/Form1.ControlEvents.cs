@@ -19,7 +19,7 @@ namespace BatMinecraftEdit
             if (checkBox5.Checked == false)
             {
                 #region MemReadCode
-                bool Test = false;
+                bool lowered = false;
                 Microsoft.VisualBasic.Devices.ComputerInfo computerInfo = new Microsoft.VisualBasic.Devices.ComputerInfo();
                 // Converts bytes to whole megabytes by integer division. For example, 8589934592
                 // bytes / 1024 / 1024 = 8192.
@@ -32,10 +32,10 @@ namespace BatMinecraftEdit
                     MegaByteSizeTotal = Convert.ToInt32(this.comboBox1.Text);
                     if (MegaByteSizeTotal > Convert.ToInt32(MemRAM))
                     {
-                        // A value above installed RAM is replaced by the RAM size in megabytes.
-                        // Test records that at least one box was lowered.
+                        // A value above installed RAM is replaced by the RAM size in megabytes,
+                        // and lowered records that at least one box was changed.
                         this.comboBox1.Text = MemRAM.ToString();
-                        Test = true;
+                        lowered = true;
                     }
                 }
                 if (this.comboBox2.Text != null && this.comboBox2.Text != string.Empty)
@@ -44,11 +44,11 @@ namespace BatMinecraftEdit
                     if (MegaByteSizeTotal > Convert.ToInt32(MemRAM))
                     {
                         this.comboBox2.Text = MemRAM.ToString();
-                        Test = true;
+                        lowered = true;
                     }
                 }
                 // Either box being clamped produces a single warning, not one per box.
-                if (Test == true)
+                if (lowered == true)
                 {
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBoxIcon icon = MessageBoxIcon.Warning;
@@ -457,25 +457,25 @@ namespace BatMinecraftEdit
                 zuletztGeladeneJARDateienToolStripMenuItem.DropDownItems.RemoveAt(i - 3);
             }
             #region XmlWrite
-            XmlDocument write_doc = new XmlDocument();
-            write_doc.Load(Path.Combine(DataLocation, "Settings.xml"));
-            XmlNodeList node = write_doc.SelectNodes(String.Format("/XmlSettings/JarHistory"));
-            foreach (XmlNode node111 in node)
+            XmlDocument document = new XmlDocument();
+            document.Load(Path.Combine(DataLocation, "Settings.xml"));
+            XmlNodeList historyNodes = document.SelectNodes("/XmlSettings/JarHistory");
+            foreach (XmlNode historyNode in historyNodes)
             {
                 // The first JarHistory element is kept and only its text is cleared, so Load
                 // still finds one. Every other one is removed from its parent.
-                if (node111 == node.Item(0))
+                if (historyNode == historyNodes.Item(0))
                 {
-                    node111.InnerText = leerString;
+                    historyNode.InnerText = leerString;
                 }
                 else
                 {
-                    node111.ParentNode.RemoveChild(node111);
+                    historyNode.ParentNode.RemoveChild(historyNode);
                 }
             }
             // Rewrites Settings.xml in DataLocation. Load throws if the file is missing, and
             // nothing here catches that.
-            write_doc.Save(Path.Combine(DataLocation, "Settings.xml"));
+            document.Save(Path.Combine(DataLocation, "Settings.xml"));
             #endregion
         }
 
@@ -492,19 +492,19 @@ namespace BatMinecraftEdit
         {
             try
             {
-                ProcessStartInfo start1 = new ProcessStartInfo();
+                ProcessStartInfo startInfo = new ProcessStartInfo();
                 // Starts the saved batch launcher through the shell. Any failure, including a
                 // missing file, is reported in one error box.
-                start1.FileName = lastCompiledFileName;
-                Process.Start(start1);
+                startInfo.FileName = lastCompiledFileName;
+                Process.Start(startInfo);
             }
             catch
             {
-                string Message1 = "Bei dem Öffnen der Datei ist ein schwerwiegender Fehler aufgetreten.";
-                string Caption1 = "Prozess konnte nicht gestartet werden - Programmerror (5)";
-                MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
-                MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                string Message = "Bei dem Öffnen der Datei ist ein schwerwiegender Fehler aufgetreten.";
+                string Caption = "Prozess konnte nicht gestartet werden - Programmerror (5)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBoxIcon icon = MessageBoxIcon.Error;
+                MessageBox.Show(Message, Caption, buttons, icon);
             }
         }
 
@@ -528,20 +528,20 @@ namespace BatMinecraftEdit
         {
             try
             {
-                ProcessStartInfo start1 = new ProcessStartInfo();
-                start1.FileName = "notepad.exe";
+                ProcessStartInfo startInfo = new ProcessStartInfo();
+                startInfo.FileName = "notepad.exe";
                 // The path is passed without quotes, so notepad receives a path containing spaces
                 // as several words.
-                start1.Arguments = lastCompiledFileName;
-                Process.Start(start1);
+                startInfo.Arguments = lastCompiledFileName;
+                Process.Start(startInfo);
             }
             catch
             {
-                string Message1 = "Bei dem Öffnen der Datei ist ein schwerwiegender Fehler aufgetreten.";
-                string Caption1 = "Prozess konnte nicht gestartet werden - Programmerror (5)";
-                MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
-                MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                string Message = "Bei dem Öffnen der Datei ist ein schwerwiegender Fehler aufgetreten.";
+                string Caption = "Prozess konnte nicht gestartet werden - Programmerror (5)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBoxIcon icon = MessageBoxIcon.Error;
+                MessageBox.Show(Message, Caption, buttons, icon);
             }
         }
 
@@ -550,39 +550,39 @@ namespace BatMinecraftEdit
             // Only one help window is kept. An open one is brought forward instead of creating
             // another.
             FormAlreadyopen = false;
-            foreach (Form X in Application.OpenForms)
+            foreach (Form openForm in Application.OpenForms)
             {
-                if (X is Helpform)
+                if (openForm is Helpform)
                 {
                     FormAlreadyopen = true;
-                    X.Select();
+                    openForm.Select();
                 }
             }
             if (FormAlreadyopen == false)
             {
-                Helpform Help = new Helpform();
+                Helpform helpform = new Helpform();
                 // Help asked for from the archive box opens on tab 1. The other help entries keep
                 // the default tab.
-                Help.tabControl1.SelectedIndex = 1;
-                Help.Show();
+                helpform.tabControl1.SelectedIndex = 1;
+                helpform.Show();
             }
         }
 
         private void Form1_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             FormAlreadyopen = false;
-            foreach (Form X in Application.OpenForms)
+            foreach (Form openForm in Application.OpenForms)
             {
-                if (X is Helpform)
+                if (openForm is Helpform)
                 {
                     FormAlreadyopen = true;
-                    X.Select();
+                    openForm.Select();
                 }
             }
             if (FormAlreadyopen == false)
             {
-                Helpform Help = new Helpform();
-                Help.Show();
+                Helpform helpform = new Helpform();
+                helpform.Show();
             }
         }
 
@@ -591,36 +591,36 @@ namespace BatMinecraftEdit
             // Brings the cursor back to the default after the title-bar help button is used.
             this.Cursor = Cursors.Default;
             FormAlreadyopen = false;
-            foreach (Form X in Application.OpenForms)
+            foreach (Form openForm in Application.OpenForms)
             {
-                if (X is Helpform)
+                if (openForm is Helpform)
                 {
                     FormAlreadyopen = true;
-                    X.Select();
+                    openForm.Select();
                 }
             }
             if (FormAlreadyopen == false)
             {
-                Helpform Help = new Helpform();
-                Help.Show();
+                Helpform helpform = new Helpform();
+                helpform.Show();
             }
         }
 
         private void hilfeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormAlreadyopen = false;
-            foreach (Form X in Application.OpenForms)
+            foreach (Form openForm in Application.OpenForms)
             {
-                if (X is Helpform)
+                if (openForm is Helpform)
                 {
                     FormAlreadyopen = true;
-                    X.Select();
+                    openForm.Select();
                 }
             }
             if (FormAlreadyopen == false)
             {
-                Helpform Help = new Helpform();
-                Help.Show();
+                Helpform helpform = new Helpform();
+                helpform.Show();
             }
         }
 
@@ -628,17 +628,17 @@ namespace BatMinecraftEdit
         {
             try
             {
-                ProcessStartInfo start1 = new ProcessStartInfo();
-                start1.FileName = "http://www.youtube.com/user/samplechannel";
-                Process.Start(start1);
+                ProcessStartInfo startInfo = new ProcessStartInfo();
+                startInfo.FileName = "http://www.youtube.com/user/samplechannel";
+                Process.Start(startInfo);
             }
             catch
             {
-                string Message1 = "Bei dem Öffnen des Browsers ist ein Fehler aufgetreten.";
-                string Caption1 = "Prozess konnte nicht gestartet werden - Programmerror (11)";
-                MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
-                MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                string Message = "Bei dem Öffnen des Browsers ist ein Fehler aufgetreten.";
+                string Caption = "Prozess konnte nicht gestartet werden - Programmerror (11)";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBoxIcon icon = MessageBoxIcon.Error;
+                MessageBox.Show(Message, Caption, buttons, icon);
             }
         }
 
@@ -678,11 +678,11 @@ namespace BatMinecraftEdit
                 // Paths longer than 255 characters are refused before any file is written.
                 if (save.FileName.Length > 255)
                 {
-                    string Message1 = "Die Pfadlänge ist für eine bat.-Datei zu lang. Der Vorgang wird abgebrochen.";
-                    string Caption1 = "Pfad zu lang - Programmerror (12)";
-                    MessageBoxButtons Buttons1 = MessageBoxButtons.OK;
-                    MessageBoxIcon Icon1 = MessageBoxIcon.Error;
-                    MessageBox.Show(Message1, Caption1, Buttons1, Icon1);
+                    string Message = "Die Pfadlänge ist für eine bat.-Datei zu lang. Der Vorgang wird abgebrochen.";
+                    string Caption = "Pfad zu lang - Programmerror (12)";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    MessageBoxIcon icon = MessageBoxIcon.Error;
+                    MessageBox.Show(Message, Caption, buttons, icon);
                 }
                 else
                 {

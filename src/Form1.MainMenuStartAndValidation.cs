@@ -517,7 +517,7 @@ namespace BatMinecraftEdit
                 XmlDocument document = new XmlDocument();
                 document.Load(Path.Combine(DataLocation, "Settings.xml"));
 
-                XmlNodeList EinstellungenFür = document.SelectNodes("/XmlSettings/JarHistory");
+                XmlNodeList jarHistory = document.SelectNodes("/XmlSettings/JarHistory");
 
                 XmlNode PluginSaveStatus = document.SelectSingleNode("XmlSettings/Bukkit/Saveing");
 
@@ -531,14 +531,14 @@ namespace BatMinecraftEdit
                     bukkitEinstellungenSpeichernToolStripMenuItem.Checked = true;
                 }
 
-                foreach (XmlElement node in EinstellungenFür)
+                foreach (XmlElement node in jarHistory)
                 {
 
                     // The first JarHistory entry always becomes the current server file, when it
                     // is not empty.
-                    if (EinstellungenFür.Item(0).InnerText != leerString)
+                    if (jarHistory.Item(0).InnerText != leerString)
                     {
-                        textBox1.Text = EinstellungenFür.Item(0).InnerText;
+                        textBox1.Text = jarHistory.Item(0).InnerText;
                         dialogfile.FileName = textBox1.Text;
                     }
 
@@ -675,12 +675,12 @@ namespace BatMinecraftEdit
             XmlDocument document = new XmlDocument();
             document.Load(Path.Combine(DataLocation, "Settings.xml"));
 
-            XmlNode temp = null;
+            XmlNode entry = null;
             foreach (XmlNode historyNode in document.SelectNodes("/XmlSettings/JarHistory"))
             {
                 if (historyNode.InnerText == text)
                 {
-                    temp = historyNode;
+                    entry = historyNode;
                     break;
                 }
             }
@@ -689,12 +689,12 @@ namespace BatMinecraftEdit
             // always selects JarHistory elements, and this keeps one in place.
             if (document.SelectNodes("/XmlSettings/JarHistory").Count == 1)
             {
-                temp.InnerText = leerString;
+                entry.InnerText = leerString;
             }
             else
             {
                 //löscht die History
-                temp.ParentNode.RemoveChild(temp);
+                entry.ParentNode.RemoveChild(entry);
             }
 
             document.Save(Path.Combine(DataLocation, "Settings.xml"));
@@ -778,9 +778,9 @@ namespace BatMinecraftEdit
                     MegaByteSizeTotal = Convert.ToInt32(comboBox1.Text);
                     if (MegaByteSizeTotal > Convert.ToInt32(computerram))
                     {
-                        MessageBoxButtons buton = MessageBoxButtons.OK;
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         MessageBoxIcon symbol = MessageBoxIcon.Exclamation;
-                        MessageBox.Show("Der Computer hat nicht genügend RAM für diese Option zur verfügung. Es wurde entsprechend herunterreduziert auf den maximalen RAM-Speicher.", "Nicht genügend RAM", buton, symbol);
+                        MessageBox.Show("Der Computer hat nicht genügend RAM für diese Option zur verfügung. Es wurde entsprechend herunterreduziert auf den maximalen RAM-Speicher.", "Nicht genügend RAM", buttons, symbol);
                         comboBox1.Text = computerram.ToString();
                         MegaByteSizeTotal = Convert.ToInt32(comboBox1.Text);
                     }
@@ -813,9 +813,9 @@ namespace BatMinecraftEdit
                     MegaByteSizeTotal = Convert.ToInt32(comboBox2.Text);
                     if (MegaByteSizeTotal > Convert.ToInt32(computerram))
                     {
-                        MessageBoxButtons buton = MessageBoxButtons.OK;
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
                         MessageBoxIcon symbol = MessageBoxIcon.Exclamation;
-                        MessageBox.Show("Der Computer hat nicht genügend RAM für diese Option zur verfügung. Es wurde entsprechend herunterreduziert auf den maximalen RAM-Speicher.", "Nicht genügend RAM", buton, symbol);
+                        MessageBox.Show("Der Computer hat nicht genügend RAM für diese Option zur verfügung. Es wurde entsprechend herunterreduziert auf den maximalen RAM-Speicher.", "Nicht genügend RAM", buttons, symbol);
                         comboBox2.Text = computerram.ToString();
                     }
                     // This re-reads the value after a possible reduction, so the 1500 cap below
