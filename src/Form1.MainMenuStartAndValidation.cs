@@ -121,7 +121,7 @@ namespace BatMinecraftEdit
                 MinecraftErrorlevel[0] = MinecraftErrorlevel[0] + 1;
             }
             #endregion
-            #region Whitelist activ schalten
+            #region Whitelist aktiv schalten
 
             if (checkBox7.Checked == true)
             {
@@ -156,7 +156,7 @@ namespace BatMinecraftEdit
                 MinecraftErrorlevel[0] = MinecraftErrorlevel[0] + 1;
             }
             #endregion
-            #region Zuneletztdefinierte Anzeigeninhalte
+            #region Zuletzt definierte Anzeigeninhalte
 
             // A and E always come last in the key list. A gets the position stored here and E the
             // next one. Example: with only restart enabled, R=1, A=2, E=3.
@@ -403,7 +403,7 @@ namespace BatMinecraftEdit
             #endregion
         }
         #endregion
-        #region Regex für Backù
+        #region Regex für Datei- und Pfadnamen
         /// <summary>
         /// This removes every character not allowed in a Windows file name, including \, / and :.
         /// </summary>

@@ -382,7 +382,7 @@ namespace BatMinecraftEdit
             writer.WriteLine("FOR /f \"tokens=1 delims=\" %%a IN ('dir /b %BINDIR%\\plugins\\*.*') DO (");
             writer.WriteLine("IF EXIST %%~dpnxa GOTO :jump");
             // %%~na%%~xa rebuilds name plus extension. Non-jar entries are printed here and jar
-            // entries on line 325. The on-screen hint notes that some entries appear twice.
+            // entries after :jump. The on-screen hint notes that some entries appear twice.
             writer.WriteLine("IF NOT '%%~na%%~xa'=='%%~na.jar' ECHO" + McString + "%%~na%%~xa");
             writer.WriteLine(":jump");
             writer.WriteLine("IF '%%~na%%~xa'=='%%~na.jar' ECHO" + McString + "%%~na%%~xa");

@@ -195,7 +195,7 @@ namespace BatMinecraftEdit.Tests
             Open();
         }
 
-        // Job 1: first start, a second start with an empty history, a start with a history.
+        // First start, a second start with an empty history, a start with a history.
         [Test]
         public void StartWritesSettingsThenLoadsTheHistory()
         {
@@ -217,7 +217,7 @@ namespace BatMinecraftEdit.Tests
             Assert.IsFalse(Menu("leerToolStripMenuItem").Visible);
         }
 
-        // Job 2: the dialog refuses a name that does not end in .jar and takes a .jar.
+        // The dialog refuses a name that does not end in .jar and takes a .jar.
         [Test]
         public void BrowseRefusesOtherFilesAndKeepsTheJar()
         {
@@ -230,7 +230,7 @@ namespace BatMinecraftEdit.Tests
             Assert.IsTrue(Find<Button>("button5").Enabled);
         }
 
-        // Job 3: the start field follows the maximum, values above the RAM are lowered.
+        // The start field follows the maximum, values above the RAM are lowered.
         [Test]
         public void MemoryFollowsAndIsLoweredToTheInstalledRam()
         {
@@ -251,7 +251,7 @@ namespace BatMinecraftEdit.Tests
             Assert.AreEqual(ram.ToString(), start.Text);
         }
 
-        // Job 4: previews follow the colour choice.
+        // Previews follow the colour choice.
         [Test]
         public void ColourPreviewsFollowTheChoice()
         {
@@ -285,7 +285,7 @@ namespace BatMinecraftEdit.Tests
             Assert.AreNotEqual(Find<ComboBox>("comboBox3").SelectedIndex, Find<ComboBox>("comboBox4").SelectedIndex);
         }
 
-        // Job 6: the batch beside the jar, the jar in the history, the success box.
+        // The batch beside the jar, the jar in the history, the success box.
         [Test]
         public void SaveWritesTheBatchAndTheHistory()
         {
@@ -378,7 +378,7 @@ namespace BatMinecraftEdit.Tests
             StringAssert.StartsWith("CHOICE /N /T 30 /C:AE /D A", Line(Batch("start.bat"), "CHOICE"));
         }
 
-        // Job 10: the Bukkit tick is remembered at the next start.
+        // The Bukkit tick is remembered at the next start.
         [Test]
         public void BukkitTickIsRemembered()
         {
@@ -389,7 +389,7 @@ namespace BatMinecraftEdit.Tests
             Assert.IsFalse(Menu("bukkitEinstellungenSpeichernToolStripMenuItem").Checked);
         }
 
-        // Job 8: opening the recent-jar menu lists each entry once and returns at once.
+        // Opening the recent-jar menu lists each entry once and returns at once.
         [Test, Timeout(20000)]
         public void RecentJarsListEachEntryOnce()
         {
@@ -405,7 +405,7 @@ namespace BatMinecraftEdit.Tests
             Assert.AreEqual(new[] { other, jar, "(leer)", "", "Liste leeren" }, RecentJars());
         }
 
-        // Job 8: "Liste leeren" empties menu and history to one empty entry; a save then adds
+        // "Liste leeren" empties menu and history to one empty entry; a save then adds
         // the jar once, and a restart lists it once.
         [Test]
         public void ClearListEmptiesMenuAndHistory()
@@ -424,7 +424,7 @@ namespace BatMinecraftEdit.Tests
             Assert.AreEqual(new[] { jar, "(leer)", "", "Liste leeren" }, RecentJars());
         }
 
-        // Job 8: "Löschen" removes the entry, and "Liste leeren" stays for the other one.
+        // "Löschen" removes the entry, and "Liste leeren" stays for the other one.
         [Test]
         public void DeleteRemovesOneEntry()
         {
@@ -467,7 +467,7 @@ namespace BatMinecraftEdit.Tests
             Assert.IsTrue(File.Exists(Path.Combine(dir, "mystart.bat")));
         }
 
-        // Job 7: "No" to the overwrite question numbers the name, from 1 on each save.
+        // "No" to the overwrite question numbers the name, from 1 on each save.
         [Test]
         public void SaveAsNumbersTakenNames()
         {
@@ -486,7 +486,7 @@ namespace BatMinecraftEdit.Tests
             StringAssert.Contains(" -jar \"" + dir + "\\server.jar\" ", Line(File.ReadAllLines(Path.Combine(elsewhere, "start.bat")), "\"%ProgramFiles"));
         }
 
-        // Job 6, error paths: a missing folder (2), a path not ending in .jar (3), a missing field (4).
+        // Error paths: a missing folder (2), a path not ending in .jar (3), a missing field (4).
         [Test]
         public void SaveRefusesMissingFolderWrongEndingAndEmptyFields()
         {
@@ -512,7 +512,7 @@ namespace BatMinecraftEdit.Tests
             Assert.IsFalse(File.Exists(Path.Combine(dir, ".bat")));
         }
 
-        // Job 6: a typed jar path gives the folder and the jar name of the batch.
+        // A typed jar path gives the folder and the jar name of the batch.
         [Test]
         public void TypedJarPathIsUsed()
         {
@@ -524,7 +524,7 @@ namespace BatMinecraftEdit.Tests
             StringAssert.Contains(" -jar server.jar ", Line(Batch("start.bat"), "\"%ProgramFiles"));
         }
 
-        // Job 9: the last saved batch is deleted.
+        // The last saved batch is deleted.
         [Test]
         public void DeleteRemovesTheSavedBatch()
         {
@@ -536,7 +536,7 @@ namespace BatMinecraftEdit.Tests
             Assert.IsFalse(File.Exists(Path.Combine(dir, "start.bat")));
         }
 
-        // Job 8 and 9: "Verwenden" loads the jar; the last saved batch, not the jar, is deleted.
+        // "Verwenden" loads the jar; the last saved batch, not the jar, is deleted.
         [Test]
         public void UseKeepsTheSavedBatch()
         {
@@ -551,7 +551,7 @@ namespace BatMinecraftEdit.Tests
             Assert.IsTrue(File.Exists(jar));
         }
 
-        // Job 11: F1 in the jar field opens the help on "Jar-Datei"; one help window at a time.
+        // F1 in the jar field opens the help on "Jar-Datei"; one help window at a time.
         [Test]
         public void HelpOpensOneWindow()
         {
@@ -563,7 +563,7 @@ namespace BatMinecraftEdit.Tests
             Assert.AreEqual(1, Application.OpenForms.OfType<Helpform>().Count());
         }
 
-        // Job 12: the about box, the channel link (no browser here) and quitting.
+        // The about box, the channel link (no browser here) and quitting.
         [Test]
         public void AboutLinkAndQuit()
         {
